@@ -1,0 +1,193 @@
+using System;
+using System.Data.SqlClient;
+using System.Text.RegularExpressions;
+
+using InsERT;
+
+namespace elmeTia.Sfera
+{
+    internal class Cl_SferaGT1 : IDisposable
+    {
+        private Subiekt vrcSubiekt = null;
+        private GT vrcOGT = null;
+        private bool disposed = false;
+
+        public Cl_SferaGT1()
+        {
+            this.vrcOGT = new GT();
+            this.vrcSubiekt = null;
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+        }
+
+        /// <summary>
+        /// Ends any open Subiekt session. Clearing vrcOGT makes later Polacz calls return 1. There
+        /// is no finalizer, so the session ends only through Dispose or Rozlacz.
+        /// </summary>
+        protected virtual void Dispose(bool disposing)
+        {
+            if (!this.disposed)
+            {
+                if (this.vrcSubiekt != null)
+                {
+                    this.vrcSubiekt.Zakoncz();
+                    this.vrcSubiekt = null;
+                }
+                this.vrcOGT = null;
+            }
+            disposed = true;
+        }
+
+        /// <summary>
+        /// Returns 0 on success, 1 after Dispose and 2 if a session is already open, so Rozlacz
+        /// must be called before connecting again. Parsing and sign-in errors are rethrown to the
+        /// caller.
+        /// </summary>
+        public int Polacz(string vrpSubCiagPolaczenia, string vrpSubOperator, string vrpSubOperatorHaslo)
+        {
+            if (this.vrcOGT == null)
+                return 1;
+            if (this.vrcSubiekt != null)
+                return 2;
+
+            try
+            {
+                //Ciag polączenia i uruchomienie
+                SqlConnection vrpSqlPol = new SqlConnection(vrpSubCiagPolaczenia);
+
+                // The SqlConnection is only used to parse out the server name and is never opened.
+                // A malformed string throws here.
+                this.vrcOGT.Serwer = vrpSqlPol.DataSource;
+                string vrpNazwaBazy = "";
+                string vrpLogin = "";
+                string vrpHaslo = "";
+
+                // These two keys are matched on the lowercased string, so the database name and
+                // login come out lowercased. A value counts only when followed by ';': "Initial
+                // Catalog=Sklep" at the very end gives an empty name. If a key repeats, the last
+                // match wins.
+                MatchCollection vrpMatches = Regex.Matches(vrpSubCiagPolaczenia.ToLower(), @"initial catalog=(?<baza>.*?);");
+                foreach (Match vrpMatch in vrpMatches)
+                    vrpNazwaBazy = vrpMatch.Groups["baza"].Value;
+
+                vrpMatches = Regex.Matches(vrpSubCiagPolaczenia.ToLower(), @"user id=(?<login>.*?);");
+                foreach (Match vrpMatch in vrpMatches)
+                    vrpLogin = vrpMatch.Groups["login"].Value;
+
+                // The password is matched without lowercasing, so its case is kept, and it may end
+                // the string. For example, "...;Password=Ab1" gives "Ab1". A password containing
+                // ';' is cut at that character.
+                vrpMatches = Regex.Matches(vrpSubCiagPolaczenia, @"password=(?<haslo>.*?)(;|$)", RegexOptions.IgnoreCase);
+                foreach (Match vrpMatch in vrpMatches)
+                    vrpHaslo = vrpMatch.Groups["haslo"].Value;
+
+                // Windows authentication is chosen only when this exact text appears. Otherwise
+                // mixed authentication uses the login and password parsed above.
+                if (vrpSubCiagPolaczenia.ToLower().Contains("persist security info=true"))
+                    this.vrcOGT.Autentykacja = AutentykacjaEnum.gtaAutentykacjaWindows;
+                else
+                    this.vrcOGT.Autentykacja = AutentykacjaEnum.gtaAutentykacjaMieszana;
+
+                this.vrcOGT.Baza = vrpNazwaBazy;
+                this.vrcOGT.Uzytkownik = vrpLogin;
+                this.vrcOGT.UzytkownikHaslo = vrpHaslo;
+
+                this.vrcOGT.Operator = vrpSubOperator;
+                this.vrcOGT.OperatorHaslo = vrpSubOperatorHaslo;
+
+                this.vrcSubiekt = (Subiekt)this.vrcOGT.Uruchom(0, 6);
+                return 0;
+            }
+            catch (Exception krap)
+            {
+                throw krap;
+            }
+        }
+
+        /// <summary>
+        /// Same sign-in as the overload above, and also selects a warehouse for the session.
+        /// </summary>
+        public int Polacz(string vrpSubCiagPolaczenia, string vrpSubOperator, string vrpSubOperatorHaslo, int vrpSubMagazynId)
+        {
+            if (this.vrcOGT == null)
+                return 1;
+            if (this.vrcSubiekt != null)
+                return 2;
+
+            try
+            {
+                //Ciag polączenia i uruchomienie
+                SqlConnection vrpSqlPol = new SqlConnection(vrpSubCiagPolaczenia);
+
+                this.vrcOGT.Serwer = vrpSqlPol.DataSource;
+                string vrpNazwaBazy = "";
+                string vrpLogin = "";
+                string vrpHaslo = "";
+
+                MatchCollection vrpMatches = Regex.Matches(vrpSubCiagPolaczenia.ToLower(), @"initial catalog=(?<baza>.*?);");
+                foreach (Match vrpMatch in vrpMatches)
+                    vrpNazwaBazy = vrpMatch.Groups["baza"].Value;
+
+                vrpMatches = Regex.Matches(vrpSubCiagPolaczenia.ToLower(), @"user id=(?<login>.*?);");
+                foreach (Match vrpMatch in vrpMatches)
+                    vrpLogin = vrpMatch.Groups["login"].Value;
+
+                vrpMatches = Regex.Matches(vrpSubCiagPolaczenia, @"password=(?<haslo>.*?)(;|$)", RegexOptions.IgnoreCase);
+                foreach (Match vrpMatch in vrpMatches)
+                    vrpHaslo = vrpMatch.Groups["haslo"].Value;
+
+                if (vrpSubCiagPolaczenia.ToLower().Contains("persist security info=true"))
+                    this.vrcOGT.Autentykacja = AutentykacjaEnum.gtaAutentykacjaWindows;
+                else
+                    this.vrcOGT.Autentykacja = AutentykacjaEnum.gtaAutentykacjaMieszana;
+
+                this.vrcOGT.Baza = vrpNazwaBazy;
+                this.vrcOGT.Uzytkownik = vrpLogin;
+                this.vrcOGT.UzytkownikHaslo = vrpHaslo;
+
+                this.vrcOGT.Operator = vrpSubOperator;
+                this.vrcOGT.OperatorHaslo = vrpSubOperatorHaslo;
+
+                this.vrcSubiekt = (Subiekt)this.vrcOGT.Uruchom(0, 6);
+                // The warehouse can only be set once Uruchom has returned the Subiekt object.
+                this.vrcSubiekt.MagazynId = (object)vrpSubMagazynId;
+                return 0;
+            }
+            catch (Exception krap)
+            {
+                throw krap;
+            }
+        }
+
+        /// <summary>
+        /// Does nothing when not connected. After it runs, Polacz may be called again.
+        /// </summary>
+        public void Rozlacz()
+        {
+            try
+            {
+                //Rozlaczenie
+                if (this.vrcSubiekt != null)
+                {
+                    this.vrcSubiekt.Zakoncz();
+                    this.vrcSubiekt = null;
+                }
+            }
+            catch (Exception krap)
+            {
+                throw krap;
+            }
+        }
+
+        /// <summary>
+        /// Null until Polacz succeeds and again after Rozlacz or Dispose.
+        /// </summary>
+        public Subiekt Subiekt
+        {
+            get { return this.vrcSubiekt; }
+        }
+    }
+}

@@ -515,7 +515,7 @@ namespace elmeTia
         /// </summary>
         private void WybierzBaze()
         {
-            Cl_Wspolna.WybierzPodmiot(ProgramLojalnosciowy3.Properties.Settings.Default.Start, true, InsERT.InsertSystem.Subiekt);
+            Cl_Wspolna.WybierzPodmiot(ProgramLojalnosciowy3.Properties.Settings.Default.Start, true, InsertSystem.Subiekt);
             Application.Exit();
         }
         #endregion

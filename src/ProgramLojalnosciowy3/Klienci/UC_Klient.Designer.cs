@@ -30,6 +30,7 @@ namespace ProgramLojalnosciowy3.Klienci
             this.frmToolBoxTop = new DevExpress.XtraBars.Bar();
             this.ttbDziennik = new DevExpress.XtraBars.BarButtonItem();
             this.ttbWydajNagode = new DevExpress.XtraBars.BarButtonItem();
+            this.ttbNagrodaHistoria = new DevExpress.XtraBars.BarButtonItem();
             this.ttbDodajWniosek = new DevExpress.XtraBars.BarButtonItem();
             this.ttbEdytujKlienta = new DevExpress.XtraBars.BarButtonItem();
             this.ttbDodajGrupowo = new DevExpress.XtraBars.BarButtonItem();
@@ -160,6 +161,7 @@ namespace ProgramLojalnosciowy3.Klienci
             this.frmToolBoxTop.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
             new DevExpress.XtraBars.LinkPersistInfo(this.ttbDziennik),
             new DevExpress.XtraBars.LinkPersistInfo(this.ttbWydajNagode, true),
+            new DevExpress.XtraBars.LinkPersistInfo(this.ttbNagrodaHistoria),
             new DevExpress.XtraBars.LinkPersistInfo(this.ttbDodajWniosek, true),
             new DevExpress.XtraBars.LinkPersistInfo(this.ttbEdytujKlienta),
             new DevExpress.XtraBars.LinkPersistInfo(this.ttbDodajGrupowo, true)});
@@ -187,6 +189,10 @@ namespace ProgramLojalnosciowy3.Klienci
             this.ttbWydajNagode.Name = "ttbWydajNagode";
             this.ttbWydajNagode.PaintStyle = DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph;
             this.ttbWydajNagode.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ttbWydajNagode_ItemClick);
+            // ttbNagrodaHistoria
+            this.ttbNagrodaHistoria.Caption = "Historia nagród";
+            this.ttbNagrodaHistoria.Name = "ttbNagrodaHistoria";
+            this.ttbNagrodaHistoria.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ttbNagrodaHistoria_ItemClick);
             // 
             // ttbDodajWniosek
             // 
@@ -244,6 +250,7 @@ namespace ProgramLojalnosciowy3.Klienci
             this.mmpMenu,
             this.tblRekordow,
             this.ttbWydajNagode,
+            this.ttbNagrodaHistoria,
             this.barButtonItem1,
             this.ttbDziennik,
             this.mciPokazDziennik,
@@ -627,6 +634,7 @@ namespace ProgramLojalnosciowy3.Klienci
         private DevExpress.XtraBars.BarEditItem barEditItem1;
         private DevExpress.XtraBars.BarDockControl barDockControl2;
         private DevExpress.XtraBars.BarButtonItem ttbWydajNagode;
+        private DevExpress.XtraBars.BarButtonItem ttbNagrodaHistoria;
         private DevExpress.XtraBars.BarButtonItem barButtonItem1;
         private DevExpress.Utils.ImageCollection ImagesButtons;
         private DevExpress.XtraGrid.GridControl grcKlienci;

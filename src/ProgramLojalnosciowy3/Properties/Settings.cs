@@ -14,7 +14,13 @@ namespace ProgramLojalnosciowy3.Properties
         [global::System.Configuration.DefaultSettingValueAttribute("Data Source=127.0.0.1,14330;Initial Catalog=DEMO;Persist Security Info=True;User ID=sa;Password=sa")]
         public string elmeTiaConnectionString
         {
-            get { return ((string)(this["elmeTiaConnectionString"])); }
+            get
+            {
+                // Mono's settings provider does not read <connectionStrings>, so the entry that
+                // Frm_Start2 writes there is looked up first.
+                global::System.Configuration.ConnectionStringSettings zmCiag = global::System.Configuration.ConfigurationManager.ConnectionStrings["ProgramLojalnosciowy3.Properties.Settings.elmeTiaConnectionString"];
+                return zmCiag != null ? zmCiag.ConnectionString : ((string)(this["elmeTiaConnectionString"]));
+            }
         }
 
         [global::System.Configuration.ApplicationScopedSettingAttribute()]

@@ -60,14 +60,14 @@ namespace ProgramLojalnosciowy3.Klienci
         {
             DS_Klient.zzs_loj_PunktPobierzRow wiersz = (DS_Klient.zzs_loj_PunktPobierzRow)((DataRowView)zztlojPunktPobierzBindingSource.Current).Row;
 
-            // A row whose pu_obiekt_Id points at the selected row's pu_id means this issue was
-            // already reversed. Only rows loaded for the current date range are checked.
+            // A return row (typ 6) whose pu_obiekt_Id points at the selected row's pu_id means this
+            // issue was already reversed. Only rows loaded for the current date range are checked.
             foreach (DS_Klient.zzs_loj_PunktPobierzRow row in dS_Klient.zzs_loj_PunktPobierz.Rows)
             {
                 try
                 {
 
-                    if (row.pu_obiekt_Id == wiersz.pu_id)
+                    if (row.typ == 6 && row.pu_obiekt_Id == wiersz.pu_id)
                     {
                         elmeTia.Cl_Wspolna.Blad("Nagroda została już wcześniej zwrócona/anulowana");
                         return; 

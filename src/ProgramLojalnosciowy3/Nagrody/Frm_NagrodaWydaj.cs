@@ -128,13 +128,7 @@ namespace ProgramLojalnosciowy3.Nagrody
                 zmPunkty.Opis = "Wydanie nagrody: " + vrlNagrodaNazwa;
                 zmPunkty.Typ = 5;
 
-                // Zapisz shows its own error and returns 0; then nothing of the issue is kept.
-                if (zmPunkty.Zapisz(false, true) == 0)
-                {
-                    zmPunkty.Rollback();
-                    zmSqlTran.Rollback();
-                    return;
-                }
+                zmPunkty.Zapisz(false, true);
 
                 zmPunkty.Commit();
                 zmSqlTran.Commit();

@@ -8,7 +8,7 @@ export MONO_IOMAP=all
 runner=$(ls "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
 out=tests/ProgramLojalnosciowy3.Tests/bin/Debug/net48
 set +e
-xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" "$out/ProgramLojalnosciowy3.Tests.dll" -parallel none -xml /tmp/pl3-tests.xml
+timeout 1500 xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" "$out/ProgramLojalnosciowy3.Tests.dll" -parallel none -xml /tmp/pl3-tests.xml
 rc=$?
 set -e
 python3 - <<'PY'

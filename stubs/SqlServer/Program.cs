@@ -189,7 +189,20 @@ sealed class Session
     {
         var cs = new NpgsqlConnectionStringBuilder(Program.PgBase) { Database = db, Pooling = false, Enlist = false };
         var c = new NpgsqlConnection(cs.ConnectionString);
-        c.Open();
+        try { c.Open(); }
+        catch (PostgresException e) when (e.SqlState == "3D000")
+        {
+            // SQL Server matches database names whatever their case (Sfera's login passes them lowercased).
+            using (var m = new NpgsqlConnection(new NpgsqlConnectionStringBuilder(cs.ConnectionString) { Database = "postgres" }.ConnectionString))
+            {
+                m.Open();
+                var q = new NpgsqlCommand("SELECT datname FROM pg_database WHERE lower(datname) = lower(@n) LIMIT 1", m);
+                q.Parameters.AddWithValue("n", db);
+                cs.Database = q.ExecuteScalar() as string ?? throw e;
+            }
+            c = new NpgsqlConnection(cs.ConnectionString);
+            c.Open();
+        }
         if (_tx != null) { try { _tx.Rollback(); } catch { } _tx = null; }
         _pg?.Dispose();
         _pg = c;

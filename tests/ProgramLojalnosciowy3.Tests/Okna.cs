@@ -60,7 +60,11 @@ namespace ProgramLojalnosciowy3.Tests
             }
             vrsObsluzone.Add(zmOkno);
             Teksty.Add(zmOkno.Text + ": " + string.Join(" ", Wszystkie<Control>(zmOkno).Where(c => c is Label).Select(c => c.Text)));
-            vrsKolejka.Dequeue()(zmOkno);
+            // Run outside the tick: Mono does not fire a timer again inside its own Tick, so a dialog
+            // the action opens could not be answered.
+            Action<Form> zmAkcja = vrsKolejka.Dequeue();
+            if (zmOkno.IsHandleCreated) zmOkno.BeginInvoke((MethodInvoker)(() => zmAkcja(zmOkno)));
+            else zmAkcja(zmOkno);
         }
 
         public static IEnumerable<T> Wszystkie<T>(Control vrpRodzic) where T : Control

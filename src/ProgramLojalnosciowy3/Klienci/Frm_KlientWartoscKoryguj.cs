@@ -7,9 +7,7 @@ using elmeTia;
 
 namespace ProgramLojalnosciowy3.Klienci
 {
-    /// <summary>
-    /// Dialog that corrects one customer's purchase value by an entered amount.
-    /// </summary>
+    // Corrects one customer's purchase value by an entered amount.
     public class Frm_KlientWartoscKoryguj : XtraForm
     {
         private DevExpress.XtraEditors.SimpleButton btnZapisz;
@@ -127,10 +125,7 @@ namespace ProgramLojalnosciowy3.Klienci
             }
         }
 
-        /// <summary>
-        /// Adds the entered amount to the customer's purchase value. Returns false when the call
-        /// fails; the error is shown to the user.
-        /// </summary>
+        // Adds the entered amount to the customer's purchase value; false (error shown) when the call fails.
         private bool Zapisz()
         {
             SqlConnection vrlPolaczenie = new SqlConnection(Cl_Wspolna.vrsCiagPolaczenia);

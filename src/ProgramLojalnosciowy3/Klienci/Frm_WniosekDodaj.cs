@@ -128,6 +128,7 @@ namespace ProgramLojalnosciowy3.Klienci
                         frtxtUlica.Text = dr.adr_Ulica;
                         frtxtNumerDomu.Text = dr.adr_NrDomu;
                         frtxtNumerMieszkania.Text = dr.adr_NrLokalu;
+                        if (frtxtNumerDomu.Text.Length == 0) WyciagnijNrDomu(dr.adr_Ulica);
                         frtxtMiejscowosc.Text = dr.adr_Miejscowosc;
                         frtxtKodPocztowy.Text = dr.adr_Kod;
                         frtxtNIP.Text = dr.adr_NIP;

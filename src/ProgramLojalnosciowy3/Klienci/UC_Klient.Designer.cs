@@ -189,9 +189,7 @@ namespace ProgramLojalnosciowy3.Klienci
             this.ttbWydajNagode.Name = "ttbWydajNagode";
             this.ttbWydajNagode.PaintStyle = DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph;
             this.ttbWydajNagode.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ttbWydajNagode_ItemClick);
-            // ttbNagrodaHistoria
             this.ttbNagrodaHistoria.Caption = "Historia nagród";
-            this.ttbNagrodaHistoria.Name = "ttbNagrodaHistoria";
             this.ttbNagrodaHistoria.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ttbNagrodaHistoria_ItemClick);
             // 
             // ttbDodajWniosek

@@ -51,13 +51,14 @@ namespace ProgramLojalnosciowy3.Nagrody
         }
 
         /// <summary>
-        /// True when some entry points back at this issue, i.e. it was already returned.
+        /// True when a return entry (typ 6) points back at this issue. Issues point at rewards,
+        /// so only returns are compared.
         /// </summary>
         private bool CzyZwrocona(int vrpPuId)
         {
             foreach (DS_Klient.zzs_loj_PunktPobierzRow row in dS_Klient.zzs_loj_PunktPobierz.Rows)
             {
-                if (!row.IsNull("pu_obiekt_Id") && row.pu_obiekt_Id == vrpPuId)
+                if (row.typ == 6 && !row.IsNull("pu_obiekt_Id") && row.pu_obiekt_Id == vrpPuId)
                 {
                     return true;
                 }

@@ -49,6 +49,7 @@ namespace elmeTia.Administracja {
       var TableAdapter=new DS_ParametrTableAdapters.sp_prm_ParametrPobierzTableAdapter();
 
       TableAdapter.Fill(Parametry, 0, Cl_Wspolna.vrsProgramId, "");
+      vrcParametr.Clear();
 
       foreach (DS_Parametr.sp_prm_ParametrPobierzRow DR in Parametry){
         vrcParametr.Add(new Cl_Parametr(DR.pa_id, DR.pa_nazwa, DR.pa_wartosc, DR.pa_opis));

@@ -592,6 +592,7 @@ namespace elmeTia.Warianty
 
             WczytajWariant();
             WypelnijWariantyNaBarSubitem(false);
+            UstawBiezacyWariantNaKontrolce();
             return 0;
         }
 

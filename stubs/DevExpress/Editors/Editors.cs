@@ -427,7 +427,8 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem UtworzWlasciwosci() { return new RepositoryItemCheckEdit(); }
         public new RepositoryItemCheckEdit Properties { get { return (RepositoryItemCheckEdit)vrcWlasciwosci; } }
         public new object EditValue { get { return base.EditValue; } set { Checked = value != null && !(value is DBNull) && Convert.ToBoolean(value); } }
-        public bool Checked { get { return vrcPole.Checked; } set { vrcPole.Checked = value; } }
+        // Through CheckState: Mono's CheckBox.Checked setter does not raise CheckStateChanged.
+        public bool Checked { get { return vrcPole.Checked; } set { vrcPole.CheckState = value ? CheckState.Checked : CheckState.Unchecked; } }
         public CheckState CheckState { get { return vrcPole.CheckState; } set { vrcPole.CheckState = value; } }
         protected override object Normalizuj(object v) { return v != null && !(v is DBNull) && Convert.ToBoolean(v); }
         protected override string TekstWyswietlany() { return vrcPole.Text; }

@@ -22,18 +22,6 @@ namespace ProgramLojalnosciowy3.Tests
             Cl_Wspolna.vrsCiagPolaczenia = CiagPolaczenia;
         }
 
-        // Mono's file dialog lists its folder on a worker thread that must finish before the dialog
-        // closes; then the file is typed in and opened, or (null) the dialog cancelled.
-        static Action<Form> Plik(string vrpSciezka)
-        {
-            return f =>
-            {
-                for (int i = 0; i < 20; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
-                if (vrpSciezka != null) Wszystkie<ComboBox>(f).First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = vrpSciezka;
-                Klik(vrpSciezka != null ? "Open" : "Cancel")(f);
-            };
-        }
-
         // Settings as the program opens them; no licence is present, so its load check is cancelled and refused.
         static Frm_Ustawienia Ustawienia()
         {

@@ -48,12 +48,6 @@ namespace ProgramLojalnosciowy3.Tests
             return Pole<ToolStrip>(Pole<Bar>(vrpOkno, vrpBar), "Pasek").Items.Cast<ToolStripItem>().Where(i => i.Available).Select(i => i.Text).ToArray();
         }
 
-        // An answer that opens further dialogs runs from the dialog's own message loop, so the next answers reach them.
-        static Action<Form> Poza(Action<Form> vrpAkcja)
-        {
-            return f => f.BeginInvoke(new Action(() => vrpAkcja(f)));
-        }
-
         static UC_Obiekt Modul(Frm_Glowna vrpOkno)
         {
             return (UC_Obiekt)Pole<PanelControl>(vrpOkno, "frmPanel").Controls[0];
@@ -185,21 +179,21 @@ namespace ProgramLojalnosciowy3.Tests
             // The new variant takes the grid's layout (one column hidden); an empty name is refused first.
             string zmNazwa = "Wąski " + Environment.TickCount;
             zmKolumna.Visible = false;
-            Potem(Poza(f =>
+            Potem(f =>
             {
                 Pole<SimpleButton>(f, "btnWariantDodaj").PerformClick();
                 BindingSource zmLista = Pole<BindingSource>(f, "vrcBindingSource");
                 zmLista.Position = zmLista.Find("gw_podstawowy", true);
                 Pole<SimpleButton>(f, "btnWariantUsun").PerformClick();
                 Przycisk(f, "Zamknij").PerformClick();
-            }), Poza(f =>
+            }, f =>
             {
                 Pole<SimpleButton>(f, "btnZapisz").PerformClick();
                 Pole<TextEdit>(f, "frtxtSymbol").Text = "W";
                 Pole<TextEdit>(f, "frtxtNazwa").Text = zmNazwa;
                 Pole<CheckEdit>(f, "frbitPubliczny").Checked = false;
                 Pole<SimpleButton>(f, "btnZapisz").PerformClick();
-            }), Klik("OK"), Klik("OK"));
+            }, Klik("OK"), Klik("OK"));
             Pole<BarButtonItem>(zmOkno, "tbbKreatorWariantow").PerformClick();
             Assert.True(Pozycja((string)zmBiezacy).Checked);
             Assert.Contains(Teksty, t => t.Contains("Należy podać nazwę wariantu."));

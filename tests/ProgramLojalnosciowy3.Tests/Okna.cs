@@ -44,6 +44,18 @@ namespace ProgramLojalnosciowy3.Tests
             return f => Przycisk(f, vrpPrzycisk).PerformClick();
         }
 
+        // Mono's file dialog lists its folder on a worker thread that must finish before the dialog
+        // closes; then the file is typed in and opened, or (null) the dialog cancelled.
+        public static Action<Form> Plik(string vrpSciezka)
+        {
+            return f =>
+            {
+                for (int i = 0; i < 20; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                if (vrpSciezka != null) Wszystkie<ComboBox>(f).First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = vrpSciezka;
+                Klik(vrpSciezka != null ? "Open" : "Cancel")(f);
+            };
+        }
+
         public static void Wyczysc()
         {
             vrsKolejka.Clear();

@@ -59,9 +59,8 @@ namespace ProgramLojalnosciowy3.Tests
         [Fact]
         public void Bez_licencji_program_odmawia()
         {
-            // The file dialog is cancelled once it has listed its folder (Mono fills it on a worker
-            // thread that must finish first), and the offer to load another licence refused.
-            Potem(f => { for (int i = 0; i < 20; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); } Klik("Cancel")(f); }, Klik("Nie"));
+            // The file dialog is cancelled and the offer to load another licence refused.
+            Potem(Plik(null), Klik("Nie"));
             Assert.NotEqual(0, new Cl_Licencja3(Cl_Wspolna.vrsProgramNazwaLicencja).Weryfikacja());
             Assert.Contains("Nie udało się wczytać pliku licencji.", Teksty.Last());
         }

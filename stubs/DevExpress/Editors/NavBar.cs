@@ -109,7 +109,7 @@ namespace DevExpress.XtraNavBar
 
     public class NavBarControl : Panel, ISupportInitialize
     {
-        bool vrcInit, vrcDoOdswiezenia;
+        bool vrcInit;
         public NavBarControl()
         {
             Groups = new NavBarGroupCollection(this);
@@ -144,8 +144,7 @@ namespace DevExpress.XtraNavBar
         // Rebuilds the shown headers and links (Dock=Top controls added bottom-up).
         void Odswiez()
         {
-            if (vrcInit) { vrcDoOdswiezenia = true; return; }
-            vrcDoOdswiezenia = false;
+            if (vrcInit) return;
             SuspendLayout();
             while (Controls.Count > 0) Controls[0].Dispose();
             var kolejne = new List<Control>();

@@ -62,10 +62,7 @@ namespace ProgramLojalnosciowy3.Administracja
 
         public partial class zzs_loj_GrupaPobierzRow : DataRow
         {
-            private readonly zzs_loj_GrupaPobierzDataTable vrcTabela;
-
-            internal zzs_loj_GrupaPobierzRow(DataRowBuilder rb) : base(rb) { vrcTabela = (zzs_loj_GrupaPobierzDataTable)Table; }
-
+            internal zzs_loj_GrupaPobierzRow(DataRowBuilder rb) : base(rb) { }
         }
 
         #endregion

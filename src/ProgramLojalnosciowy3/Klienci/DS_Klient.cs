@@ -91,11 +91,8 @@ namespace ProgramLojalnosciowy3.Klienci
             public DataColumn kh_IdColumn { get { return Columns["kh_Id"]; } }
             public DataColumn kh_SymbolColumn { get { return Columns["kh_Symbol"]; } }
             public DataColumn adr_NazwaColumn { get { return Columns["adr_Nazwa"]; } }
-            public DataColumn adr_AdresColumn { get { return Columns["adr_Adres"]; } }
             public DataColumn adr_MiejscowoscColumn { get { return Columns["adr_Miejscowosc"]; } }
-            public DataColumn WartoscColumn { get { return Columns["Wartosc"]; } }
             public DataColumn IloscColumn { get { return Columns["Ilosc"]; } }
-            public DataColumn rt_NazwaColumn { get { return Columns["rt_Nazwa"]; } }
             public DataColumn grk_NazwaColumn { get { return Columns["grk_Nazwa"]; } }
 
             [Browsable(false)]
@@ -135,9 +132,6 @@ namespace ProgramLojalnosciowy3.Klienci
             public DataColumn pu_obiekt_IdColumn { get { return Columns["pu_obiekt_Id"]; } }
             public DataColumn typColumn { get { return Columns["typ"]; } }
             public DataColumn pu_dataColumn { get { return Columns["pu_data"]; } }
-            public DataColumn pu_dok_IdColumn { get { return Columns["pu_dok_Id"]; } }
-            public DataColumn opisColumn { get { return Columns["opis"]; } }
-            public DataColumn iloscColumn { get { return Columns["ilosc"]; } }
 
             [Browsable(false)]
             public int Count { get { return Rows.Count; } }
@@ -215,9 +209,6 @@ namespace ProgramLojalnosciowy3.Klienci
                     "adr_adres", typeof(string), "adr_Telefon", typeof(string));
             }
 
-            public DataColumn wn_nazwaColumn { get { return Columns["wn_nazwa"]; } }
-            public DataColumn wn_dataUrColumn { get { return Columns["wn_dataUr"]; } }
-            public DataColumn adr_adresColumn { get { return Columns["adr_adres"]; } }
             public DataColumn adr_TelefonColumn { get { return Columns["adr_Telefon"]; } }
 
             [Browsable(false)]
@@ -230,10 +221,7 @@ namespace ProgramLojalnosciowy3.Klienci
 
         public partial class zzs_loj_UrodzinyPobierzRow : DataRow
         {
-            private readonly zzs_loj_UrodzinyPobierzDataTable vrcTabela;
-
-            internal zzs_loj_UrodzinyPobierzRow(DataRowBuilder rb) : base(rb) { vrcTabela = (zzs_loj_UrodzinyPobierzDataTable)Table; }
-
+            internal zzs_loj_UrodzinyPobierzRow(DataRowBuilder rb) : base(rb) { }
         }
 
         #endregion
@@ -385,8 +373,6 @@ namespace ProgramLojalnosciowy3.Klienci
                     "pa_Id", typeof(int), "pa_Nazwa", typeof(string));
             }
 
-            public DataColumn pa_IdColumn { get { return Columns["pa_Id"]; } }
-            public DataColumn pa_NazwaColumn { get { return Columns["pa_Nazwa"]; } }
 
             [Browsable(false)]
             public int Count { get { return Rows.Count; } }
@@ -398,10 +384,7 @@ namespace ProgramLojalnosciowy3.Klienci
 
         public partial class zzs_loj_PanstwoPobierzRow : DataRow
         {
-            private readonly zzs_loj_PanstwoPobierzDataTable vrcTabela;
-
-            internal zzs_loj_PanstwoPobierzRow(DataRowBuilder rb) : base(rb) { vrcTabela = (zzs_loj_PanstwoPobierzDataTable)Table; }
-
+            internal zzs_loj_PanstwoPobierzRow(DataRowBuilder rb) : base(rb) { }
         }
 
         #endregion
@@ -417,8 +400,6 @@ namespace ProgramLojalnosciowy3.Klienci
                     "woj_Id", typeof(int), "woj_Nazwa", typeof(string));
             }
 
-            public DataColumn woj_IdColumn { get { return Columns["woj_Id"]; } }
-            public DataColumn woj_NazwaColumn { get { return Columns["woj_Nazwa"]; } }
 
             [Browsable(false)]
             public int Count { get { return Rows.Count; } }
@@ -430,10 +411,7 @@ namespace ProgramLojalnosciowy3.Klienci
 
         public partial class zzs_loj_WojewodztwoPobierzRow : DataRow
         {
-            private readonly zzs_loj_WojewodztwoPobierzDataTable vrcTabela;
-
-            internal zzs_loj_WojewodztwoPobierzRow(DataRowBuilder rb) : base(rb) { vrcTabela = (zzs_loj_WojewodztwoPobierzDataTable)Table; }
-
+            internal zzs_loj_WojewodztwoPobierzRow(DataRowBuilder rb) : base(rb) { }
         }
 
         #endregion
@@ -449,7 +427,6 @@ namespace ProgramLojalnosciowy3.Klienci
                     "grk_Id", typeof(int), "grk_Nazwa", typeof(string));
             }
 
-            public DataColumn grk_IdColumn { get { return Columns["grk_Id"]; } }
             public DataColumn grk_NazwaColumn { get { return Columns["grk_Nazwa"]; } }
 
             [Browsable(false)]
@@ -462,10 +439,7 @@ namespace ProgramLojalnosciowy3.Klienci
 
         public partial class zzs_loj_GrupaKhPobierzRow : DataRow
         {
-            private readonly zzs_loj_GrupaKhPobierzDataTable vrcTabela;
-
-            internal zzs_loj_GrupaKhPobierzRow(DataRowBuilder rb) : base(rb) { vrcTabela = (zzs_loj_GrupaKhPobierzDataTable)Table; }
-
+            internal zzs_loj_GrupaKhPobierzRow(DataRowBuilder rb) : base(rb) { }
         }
 
         #endregion

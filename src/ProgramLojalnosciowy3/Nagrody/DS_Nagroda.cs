@@ -152,10 +152,7 @@ namespace ProgramLojalnosciowy3.Nagrody
 
         public partial class zzs_loj_GrupaPobierzRow : DataRow
         {
-            private readonly zzs_loj_GrupaPobierzDataTable vrcTabela;
-
-            internal zzs_loj_GrupaPobierzRow(DataRowBuilder rb) : base(rb) { vrcTabela = (zzs_loj_GrupaPobierzDataTable)Table; }
-
+            internal zzs_loj_GrupaPobierzRow(DataRowBuilder rb) : base(rb) { }
         }
 
         #endregion
@@ -177,7 +174,6 @@ namespace ProgramLojalnosciowy3.Nagrody
             public DataColumn na_nazwaColumn { get { return Columns["na_nazwa"]; } }
             public DataColumn adr_NazwaColumn { get { return Columns["adr_Nazwa"]; } }
             public DataColumn kh_SymbolColumn { get { return Columns["kh_Symbol"]; } }
-            public DataColumn nh_dataAnulowaniaColumn { get { return Columns["nh_dataAnulowania"]; } }
 
             [Browsable(false)]
             public int Count { get { return Rows.Count; } }
@@ -189,10 +185,7 @@ namespace ProgramLojalnosciowy3.Nagrody
 
         public partial class zzs_loj_NagrodaHistoriaKhPobierzRow : DataRow
         {
-            private readonly zzs_loj_NagrodaHistoriaKhPobierzDataTable vrcTabela;
-
-            internal zzs_loj_NagrodaHistoriaKhPobierzRow(DataRowBuilder rb) : base(rb) { vrcTabela = (zzs_loj_NagrodaHistoriaKhPobierzDataTable)Table; }
-
+            internal zzs_loj_NagrodaHistoriaKhPobierzRow(DataRowBuilder rb) : base(rb) { }
         }
 
         #endregion

@@ -153,12 +153,14 @@ namespace elmeTia
                 zmSqlCmd.ExecuteNonQuery();
 
                 // The money return value is converted through its string form. If the call fails,
-                // an error box is shown and 0 is returned.
+                // an error box is shown and the error goes on to the caller, so no document is
+                // saved with a zero value.
                 zmCena = Convert.ToDecimal(zmSqlCmd.Parameters["@RETURN_VALUE"].Value.ToString());
             }
             catch (Exception zmBlad)
             {
                 Blad(zmBlad.Message);
+                throw;
             }
             finally
             {
@@ -255,7 +257,7 @@ namespace elmeTia
                 zmSqlCmd.Parameters["@nh_id"].Value = 0;
                 zmSqlCmd.Parameters["@nh_kh_id"].Value = vrpKhId;
                 zmSqlCmd.Parameters["@nh_na_id"].Value = vrpNagrodaId;
-                zmSqlCmd.Parameters["@nh_iloscpkt"].Value = -zmPunkty.Ilosc;
+                zmSqlCmd.Parameters["@nh_iloscpkt"].Value = -vrpIlosc;
                 zmSqlCmd.Parameters["@nh_data"].Value = DateTime.Now;
                 zmSqlCmd.Parameters["@nh_uz_id"].Value = vrsUzytkownikId;
                 zmSqlCmd.Parameters["@uz_id"].Value = vrsUzytkownikId;

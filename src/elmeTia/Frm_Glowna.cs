@@ -463,6 +463,7 @@ namespace elmeTia
 
                             Frm_Splash wOknoSplash = new Frm_Splash(true, "Licencja dla:\n" + lSprawdzLicencje.NazwaFirmy + "\nNIP: " + lSprawdzLicencje.NIP);
                             wOknoSplash.ShowDialog();
+                            wOknoSplash.Dispose();
 
                             this.WindowState = FormWindowState.Maximized;
                         }
@@ -470,6 +471,7 @@ namespace elmeTia
                         {
                             Application.Exit();
                         }
+                        wOknoLogowanie.Dispose();
                     }
                     else
                     {
@@ -644,7 +646,10 @@ namespace elmeTia
 
                 if (!frmPanel.Controls.ContainsKey(vrpKontrolka.Name))
                 {
+                    // Without history the removed module is not used again, so it is disposed.
+                    Control lObiektUsuniety = frmPanel.Controls.Count > 0 ? frmPanel.Controls[0] : null;
                     PanelWyczysc();
+                    if (lObiektUsuniety != null) lObiektUsuniety.Dispose();
 
                     vrpKontrolka.Dock = DockStyle.Fill;
                     frmPanel.Controls.Add(vrpKontrolka);
@@ -728,8 +733,9 @@ namespace elmeTia
         private void ZaladujKlientow()
         {
             // History is off, so each click on Klienci builds a new UC_Klient, but it is shown
-            // only if no control with that Name is already in the panel.
-            PanelDodajObiekt(new ProgramLojalnosciowy3.Klienci.UC_Klient(), false);
+            // only if no control with that Name is already in the panel; else it is disposed.
+            ProgramLojalnosciowy3.Klienci.UC_Klient lKlienci = new ProgramLojalnosciowy3.Klienci.UC_Klient();
+            if (PanelDodajObiekt(lKlienci, false) == 0) lKlienci.Dispose();
             this.Text = Cl_Wspolna.vrsProgramNazwa + " - Klienci";
         }
 
@@ -738,7 +744,8 @@ namespace elmeTia
 
         private void ZaladujNagrody()
         {
-            PanelDodajObiekt(new ProgramLojalnosciowy3.Nagrody.UC_Nagroda(false , 0, null), false);
+            ProgramLojalnosciowy3.Nagrody.UC_Nagroda lNagrody = new ProgramLojalnosciowy3.Nagrody.UC_Nagroda(false , 0, null);
+            if (PanelDodajObiekt(lNagrody, false) == 0) lNagrody.Dispose();
             this.Text = Cl_Wspolna.vrsProgramNazwa + " - Nagrody";
         }
 
@@ -791,6 +798,7 @@ namespace elmeTia
             Frm_Ustawienia lOknoUstawienia = new Frm_Ustawienia();
 
             lOknoUstawienia.ShowDialog();
+            lOknoUstawienia.Dispose();
         }
 
         private void nbiKlienci_LinkClicked(object sender, NavBarLinkEventArgs e)
@@ -824,6 +832,7 @@ namespace elmeTia
             Frm_Ustawienia lOknoUstawienia = new Frm_Ustawienia();
 
             lOknoUstawienia.ShowDialog();
+            lOknoUstawienia.Dispose();
         }
 
         private void ttbUrodziny_ItemClick(object sender, ItemClickEventArgs e)

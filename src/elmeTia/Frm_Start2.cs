@@ -120,6 +120,7 @@ namespace elmeTia
                             vrsReader.Read();
                         }
                     }
+                    vrsReader.Close();
                 }
             }
             else

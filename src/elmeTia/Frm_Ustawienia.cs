@@ -295,6 +295,7 @@ namespace elmeTia
                 Polecenie.Wykonaj(r.ReadToEnd(), System.Data.CommandType.Text, true);
                 r.Close();
             }
+            Okno.Dispose();
 
         }
     }

@@ -108,7 +108,7 @@ namespace ProgramLojalnosciowy3.Tests
                 Przycisk(f, "Zapisz").PerformClick();
                 zmBledy = Pole<DXErrorProvider>(f, "epvError").GetControlsWithError().Count;
                 Pole<LookUpEdit>(f, "frintGrupa").EditValue = zmGrupa;
-                Pole<CalcEdit>(f, "frdecWartosc").EditValue = 20m;
+                Pole<CalcEdit>(f, "frdecWartosc").EditValue = 12.5m;
                 Pole<CalcEdit>(f, "frdecIlosc").EditValue = 3m;
                 Przycisk(f, "Zapisz").PerformClick();
             });
@@ -129,7 +129,7 @@ namespace ProgramLojalnosciowy3.Tests
                 Przycisk(f, "Zapisz").PerformClick();
             });
             Przycisk(zmGrupy, "Edytuj").PerformClick();
-            Assert.Equal(20m, zmWartoscWOknie);
+            Assert.Equal(12.5m, zmWartoscWOknie);
             Assert.Equal(5m, Convert.ToDecimal(Skalar("SELECT gr_iloscpkt FROM zzt_loj_Grupa WHERE gr_grt_id = @p0", zmGrupa)));
             Assert.Equal(5m, zmLista.Select("gr_grt_Id = " + zmGrupa).Single()["gr_iloscPkt"]);
 
@@ -172,17 +172,25 @@ namespace ProgramLojalnosciowy3.Tests
             Assert.Equal("Istnieje użytkownik o podanym identyfikatorze;", zmBledy);
             Assert.Single(zmLista.Select("uz_identyfikator = 'adm_anna'"));
 
+            // The edit dialog masks the password; cleared editors hold empty strings and are refused.
             string zmHasloWOknie = null;
             Wybierz(zmOkno, "zzslojUzytkownikPobierzBindingSource", "uz_id", zmId);
             Potem(f =>
             {
-                zmHasloWOknie = Pole<TextEdit>(f, "frtxtHaslo").Text;
+                zmHasloWOknie = Pole<TextEdit>(f, "frtxtHaslo").Text + Pole<TextEdit>(f, "frtxtHaslo").MaskBox.PasswordChar + Pole<TextEdit>(f, "frtxtHasloPot").MaskBox.PasswordChar;
+                foreach (string n in new[] { "frtxtIdentyfikator", "frtxtHaslo", "frtxtHasloPot" }) Pole<TextEdit>(f, n).EditValue = "";
+                Przycisk(f, "Zapisz").PerformClick();
+                zmBledy = Pole<DXErrorProvider>(f, "epvError").GetControlsWithError().Count + ";";
+                Pole<TextEdit>(f, "frtxtIdentyfikator").Text = "adm_anna";
+                Pole<TextEdit>(f, "frtxtHaslo").Text = Pole<TextEdit>(f, "frtxtHasloPot").Text = "a1";
                 Pole<TextEdit>(f, "frtxtNazwisko").Text = "Poprawiona";
                 Przycisk(f, "Zapisz").PerformClick();
                 Przycisk(f, "Anuluj").PerformClick();
             });
             Przycisk(zmUzytkownicy, "Edytuj").PerformClick();
-            Assert.Equal("a1", zmHasloWOknie);
+            Assert.Equal("a1**", zmHasloWOknie);
+            Assert.Equal("3;", zmBledy);
+            Assert.Equal("adm_anna/a1", Skalar("SELECT uz_identyfikator || '/' || uz_haslo FROM zzt_loj_Uzytkownik WHERE uz_id = @p0", zmId));
             Assert.Equal("Poprawiona", Skalar("SELECT uz_nazwisko FROM zzt_loj_Uzytkownik WHERE uz_id = @p0", zmId));
             Assert.Equal("Poprawiona", zmLista.Select("uz_id = " + zmId).Single()["uz_nazwisko"]);
 

@@ -162,6 +162,8 @@ namespace ProgramLojalnosciowy3.Tests
             object zmGrId = Skalar("SELECT gr_id FROM zzt_grd_Grid WHERE gr_nazwa = @p0 AND gr_modulId = 77", zmGrid.Name);
             Assert.Equal("PODST/Podstawowy/2/0/t/t", Skalar("SELECT string_agg(concat_ws('/', gw_symbol, gw_nazwa, gw_typ, gw_uz_id, gw_domyslny, gw_podstawowy), ';') FROM zzt_grd_Wariant WHERE gw_gr_id = @p0", zmGrId));
             Assert.Equal(Skalar("SELECT gw_id FROM zzt_grd_Wariant WHERE gw_gr_id = @p0", zmGrId), Skalar("SELECT ww_gw_id FROM zzt_grd_WariantWybrany WHERE ww_gr_id = @p0 AND ww_uz_id = 73", zmGrId));
+            // The stored layout is the saved bytes alone, with no unused buffer after them.
+            Assert.DoesNotContain((byte)0, (byte[])Skalar("SELECT gw_grid FROM zzt_grd_Wariant WHERE gw_gr_id = @p0", zmGrId));
         }
 
         [Fact]

@@ -88,6 +88,12 @@ namespace ProgramLojalnosciowy3.Tests
             Pole<SimpleButton>(vrpOkno, vrpPrzycisk).PerformClick();
         }
 
+        // A server that does not answer: nothing listens on this port of this machine.
+        static string BezSerwera()
+        {
+            return new System.Data.SqlClient.SqlConnectionStringBuilder(CiagPolaczenia) { DataSource = "127.0.0.1,1", ConnectTimeout = 2 }.ConnectionString;
+        }
+
         static decimal Punkty(int vrpKhId)
         {
             return Convert.ToDecimal(Skalar("SELECT coalesce(sum(pu_ilosc), 0) FROM zzt_loj_Punkt WHERE pu_kh_Id = @p0", vrpKhId));
@@ -235,11 +241,17 @@ namespace ProgramLojalnosciowy3.Tests
                 Nacisnij(f, "btnWybierz");
                 zmStan += Skalar("SELECT count(*) FROM zzt_loj_Klient WHERE kl_kh_Id IN (@p0, @p1)", zmA, zmB);
                 zmWidok.SetRowCellValue(zmWidok.LocateByValue("kh_Id", zmC), "kh_zaznaczony", false);
+                // With the server out of reach the error is shown and the dialog stays open.
+                Cl_Wspolna.vrsCiagPolaczenia = BezSerwera();
+                Potem(Klik("OK"));
+                Nacisnij(f, "btnWybierz");
+                Cl_Wspolna.vrsCiagPolaczenia = CiagPolaczenia;
+                zmStan += "|" + f.DialogResult + "|" + (f.Cursor == Cursors.Default);
                 Nacisnij(f, "btnWybierz");
             }));
             Menu(zmLista, "ttbDodajGrupowo");
-            Assert.Equal("True||0", zmStan);
-            Assert.Contains("jest już w programie", Teksty.Last());
+            Assert.Equal("True||0|None|True", zmStan);
+            Assert.Contains("jest już w programie", Teksty[Teksty.Count - 2]);
             Assert.Equal(new object[] { "Lipowa 3", "Lipowa 4" }, new[] { zmA, zmB }.Select(i => Komorka(zmLista, i, "adr_Adres")));
             zmLista.FindForm().Close();
         }
@@ -326,6 +338,8 @@ namespace ProgramLojalnosciowy3.Tests
             Pole<MemoEdit>(zmOkno, "frtxtOpis").Text = "Zakup";
             Nacisnij(zmOkno);
             Assert.Equal("Należy podać wartość różną od zera", Pole<DXErrorProvider>(zmOkno, "epvError").GetError(Pole<CalcEdit>(zmOkno, "frdecWartosc")));
+            // A cleared value field holds null.
+            Pole<CalcEdit>(zmOkno, "frdecWartosc").Text = "";
             Pole<CalcEdit>(zmOkno, "frdecWartosc").EditValue = 500m;
             Pole<CalcEdit>(zmOkno, "frdecPunkty").EditValue = 7m;
             Nacisnij(zmOkno);
@@ -341,6 +355,13 @@ namespace ProgramLojalnosciowy3.Tests
             UC_Klient zmLista = Lista(zmId);
             Potem(Klik("Nie"));
             Menu(zmLista, "mciUsunKlienta");
+            Assert.Equal(10m, Punkty(zmId));
+
+            // With the server out of reach the error is shown and nothing is removed.
+            Cl_Wspolna.vrsCiagPolaczenia = BezSerwera();
+            Potem(Klik("Tak"), Klik("OK"));
+            Menu(zmLista, "mciUsunKlienta");
+            Cl_Wspolna.vrsCiagPolaczenia = CiagPolaczenia;
             Assert.Equal(10m, Punkty(zmId));
 
             Potem(Klik("Tak"), Klik("OK"));

@@ -213,6 +213,7 @@ namespace ProgramLojalnosciowy3.Tests
             int zmKhId = Klient(100);
             int zmNaId = Nagroda("Do zwrotu", 40);
             int zmPuId = Wydanie(zmKhId, zmNaId, 40);
+            Skalar("UPDATE zzt_loj_Punkt SET pu_data = @p1 WHERE pu_id = @p0", zmPuId, DateTime.Today.AddDays(-5));
             UC_Klient zmKlienci = Pokaz(new UC_Klient());
             Lista(zmKlienci, "zzslojKlientPobierzBindingSource", "kh_Id", zmKhId);
             List<string[]> zmWydruk = null;
@@ -236,6 +237,10 @@ namespace ProgramLojalnosciowy3.Tests
                 Potem(Klik("Tak"), Klik("OK"));
                 zmZwroc.PerformClick();
                 Assert.Contains("Nagroda została zwrócona/anulowana", Teksty.Last());
+                // The return (today) is outside a range ending yesterday, and still counts.
+                Pole<DateEdit>(f, "frdatDataDo").EditValue = DateTime.Today.AddDays(-1);
+                Pole<SimpleButton>(f, "btnFiltruj").PerformClick();
+                Assert.Equal(1, zmBs.Count);
                 Potem(Klik("Tak"), Klik("OK"));
                 zmZwroc.PerformClick();
                 Assert.Contains("już wcześniej zwrócona", Teksty.Last());
@@ -246,6 +251,7 @@ namespace ProgramLojalnosciowy3.Tests
             Pole<BarButtonItem>(zmKlienci, "ttbDziennik").PerformClick();
 
             Assert.Equal(1, Liczba("SELECT count(*) FROM zzt_loj_Punkt WHERE pu_kh_Id = @p0 AND pu_typ = 6 AND pu_obiekt_Id = @p1 AND pu_ilosc = 40", zmKhId, zmPuId));
+            Assert.Equal(1, Liczba("SELECT count(*) FROM zzt_loj_NagrodaHistoria WHERE nh_kh_id = @p0 AND nh_na_id = @p1 AND nh_iloscpkt = -40", zmKhId, zmNaId));
             Assert.Equal(100m, Saldo(zmKhId));
             Assert.Equal(2, zmWydruk.Count);
             Assert.Equal(new[] { "Wydanie nagrody", "-40" }, zmWydruk[0].Skip(1));

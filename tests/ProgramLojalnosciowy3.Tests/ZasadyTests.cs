@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using elmeTia;
 using elmeTia.Administracja;
+using elmeTia.Sfera;
 using ProgramLojalnosciowy3.Administracja;
 using ProgramLojalnosciowy3.Klienci;
 using ProgramLojalnosciowy3.Klienci.DS_KlientTableAdapters;
@@ -10,7 +11,7 @@ using static ProgramLojalnosciowy3.Tests.Okna;
 
 namespace ProgramLojalnosciowy3.Tests
 {
-    // The rules the jobs rest on: points entries and programme parameters.
+    // The rules the jobs rest on: points entries, programme parameters and the Sfera sign-in.
     public class ZasadyTests
     {
         public ZasadyTests()
@@ -68,6 +69,22 @@ namespace ProgramLojalnosciowy3.Tests
             zmNowe.Dodaj(new Cl_Parametr(0, "Test parametru", "7", "opis"));
             Assert.Equal("7", new Cl_Parametr(0, "Test parametru").Wartosc.ToString());
             Assert.Equal(1, Convert.ToInt32(Skalar("SELECT count(*) FROM zzt_prm_Parametr WHERE pa_nazwa = @p0", "Test parametru")));
+
+            // A parameter not in the database has no value yet; it is saved empty.
+            Assert.True(new Cl_Parametr(0, "Test bez wartosci").Zapisz() > 0);
+            Assert.Equal("", Skalar("SELECT pa_wartosc FROM zzt_prm_Parametr WHERE pa_nazwa = @p0", "Test bez wartosci"));
+        }
+
+        [Fact]
+        public void Sfera_czyta_baze_i_login_na_koncu_ciagu_a_Windows_wybiera_tylko_dla_zabezpieczen_zintegrowanych()
+        {
+            Cl_SferaGT1 zmSfera = new Cl_SferaGT1();
+            InsERT.GT zmGT = Pole<InsERT.GT>(zmSfera, "vrcOGT");
+            Assert.Equal(0, zmSfera.Polacz("Data Source=127.0.0.1,14330;Persist Security Info=True;Password=sa;User ID=sa;Initial Catalog=DEMO", "Jan", ""));
+            Assert.Equal("demo/sa/" + InsERT.AutentykacjaEnum.gtaAutentykacjaMieszana, zmGT.Baza + "/" + zmGT.Uzytkownik + "/" + zmGT.Autentykacja);
+            zmSfera.Rozlacz();
+            zmSfera.Polacz("Data Source=127.0.0.1,14330;Initial Catalog=DEMO;Integrated Security=SSPI", "Jan", "");
+            Assert.Equal(InsERT.AutentykacjaEnum.gtaAutentykacjaWindows, zmGT.Autentykacja);
         }
     }
 }

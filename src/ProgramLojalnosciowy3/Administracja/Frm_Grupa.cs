@@ -92,9 +92,7 @@ namespace ProgramLojalnosciowy3.Administracja
             myCommand.CommandText = "zzs_loj_GrupaZapisz";
             myCommand.Parameters.Add("@gr_id", SqlDbType.Int);
             myCommand.Parameters.Add("@gr_grt_id", SqlDbType.Int);
-            // This parameter is declared Int while it is given a decimal, so a fractional amount
-            // such as 12.50 is converted by SqlClient to a whole number.
-            myCommand.Parameters.Add("@gr_wartosc", SqlDbType.Int);
+            myCommand.Parameters.Add("@gr_wartosc", SqlDbType.Money);
             myCommand.Parameters.Add("@gr_iloscpkt", SqlDbType.Money);
             myCommand.Parameters.Add("@uz_id", SqlDbType.Int);
             myCommand.Parameters.Add("@uznazwa", SqlDbType.VarChar, 50);

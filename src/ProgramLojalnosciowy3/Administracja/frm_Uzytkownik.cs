@@ -126,6 +126,7 @@ namespace ProgramLojalnosciowy3.Administracja {
 			this.frtxtHasloPot.Location = new System.Drawing.Point(115, 144);
 			this.frtxtHasloPot.Margin = new System.Windows.Forms.Padding(3, 3, 3, 15);
 			this.frtxtHasloPot.Name = "frtxtHasloPot";
+			this.frtxtHasloPot.Properties.PasswordChar = '*';
 			this.frtxtHasloPot.Size = new System.Drawing.Size(153, 20);
 			this.frtxtHasloPot.TabIndex = 4;
 			// 
@@ -133,6 +134,7 @@ namespace ProgramLojalnosciowy3.Administracja {
 			// 
 			this.frtxtHaslo.Location = new System.Drawing.Point(115, 115);
 			this.frtxtHaslo.Name = "frtxtHaslo";
+			this.frtxtHaslo.Properties.PasswordChar = '*';
 			this.frtxtHaslo.Size = new System.Drawing.Size(153, 20);
 			this.frtxtHaslo.TabIndex = 3;
 			// 
@@ -271,7 +273,8 @@ namespace ProgramLojalnosciowy3.Administracja {
 
 			var blad = false;
 
-			if (frtxtIdentyfikator.EditValue == null) {
+			// A cleared editor holds an empty string, so the text is checked.
+			if (frtxtIdentyfikator.Text.Length == 0) {
 				// Blad pustego
 				epvError.SetErrorType(frtxtIdentyfikator, ErrorType.Critical);
 				epvError.SetError(frtxtIdentyfikator, "Należy wpisać identyfikator");
@@ -289,14 +292,14 @@ namespace ProgramLojalnosciowy3.Administracja {
 					}
 				}
 			}
-			if (frtxtHaslo.EditValue == null) {
+			if (frtxtHaslo.Text.Length == 0) {
 				epvError.SetErrorType(frtxtHaslo, ErrorType.Critical);
 				epvError.SetError(frtxtHaslo, "Należy wpisać hasło");
 				epvError.SetIconAlignment(frtxtHaslo, ErrorIconAlignment.MiddleRight);
 				blad = true;
 			}
 
-			if (frtxtHasloPot.EditValue == null) {
+			if (frtxtHasloPot.Text.Length == 0) {
 				epvError.SetErrorType(frtxtHasloPot, ErrorType.Critical);
 				epvError.SetError(frtxtHasloPot, "Należy wpisać hasło");
 				epvError.SetIconAlignment(frtxtHasloPot, ErrorIconAlignment.MiddleRight);

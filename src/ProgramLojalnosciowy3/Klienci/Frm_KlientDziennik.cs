@@ -61,8 +61,11 @@ namespace ProgramLojalnosciowy3.Klienci
             DS_Klient.zzs_loj_PunktPobierzRow wiersz = (DS_Klient.zzs_loj_PunktPobierzRow)((DataRowView)zztlojPunktPobierzBindingSource.Current).Row;
 
             // A return row (typ 6) whose pu_obiekt_Id points at the selected row's pu_id means this
-            // issue was already reversed. Only rows loaded for the current date range are checked.
-            foreach (DS_Klient.zzs_loj_PunktPobierzRow row in dS_Klient.zzs_loj_PunktPobierz.Rows)
+            // issue was already reversed. All the customer's entries are checked, whatever the
+            // date range shown.
+            DS_Klient.zzs_loj_PunktPobierzDataTable vrlWpisy = new DS_Klient.zzs_loj_PunktPobierzDataTable();
+            zzs_loj_PunktPobierzTableAdapter.Fill(vrlWpisy, vrcKhId, System.Data.SqlTypes.SqlDateTime.MinValue.Value, System.Data.SqlTypes.SqlDateTime.MaxValue.Value);
+            foreach (DS_Klient.zzs_loj_PunktPobierzRow row in vrlWpisy.Rows)
             {
                 try
                 {
@@ -99,8 +102,6 @@ namespace ProgramLojalnosciowy3.Klienci
 
             elmeTia.Cl_Wspolna.ZwrocNagrode(vrId, vrTw_Id, vrNazwa, vrIloscPkt, vrcKhId, vrcIloscPunktowKh, vrZm_PuId);
 
-            // Reloading makes the new reversal row visible, so the check above refuses a second
-            // reversal.
             Filtruj();
         }
 
@@ -146,8 +147,7 @@ namespace ProgramLojalnosciowy3.Klienci
         {
             if (frbitTylkoNagrody.Checked)
             {
-                // The filter hides rows only in the grid. The table keeps them, so the reversal
-                // check still scans them.
+                // The filter hides rows only in the grid.
                 zztlojPunktPobierzBindingSource.Filter = "typ=5";
             }
             else

@@ -253,9 +253,9 @@ namespace ProgramLojalnosciowy3.Klienci
                 vrcPunkty.OddzialId = 0;
                 vrcPunkty.Opis = "Korekta ilości punktów";
                 vrcPunkty.Typ = 2;
-                vrcPunkty.Zapisz(false,false);
-
-                
+                // The dialog returns OK only when the entry was saved (Zapisz gives its id).
+                if (vrcPunkty.Zapisz(false,false) > 0)
+                    this.DialogResult = DialogResult.OK;
             }
             catch (Exception vrcException)
             {
@@ -281,7 +281,6 @@ namespace ProgramLojalnosciowy3.Klienci
             if (!epvError.HasErrors)
             {
                 Zapisz();
-                this.DialogResult = DialogResult.OK;
             }
         }
     }

@@ -51,9 +51,9 @@ namespace ProgramLojalnosciowy3.Klienci
                 epvError.SetIconAlignment(frdecWartosc, ErrorIconAlignment.MiddleRight);
             }
 
-            // Hand-entered points are required only when automatic calculation is off; when it is
-            // on, the calculated value is used.
-            if (frbitPrzeliczPunkty.CheckState == CheckState.Unchecked && frdecPunkty.EditValue == null)
+            // Points are required: typed in, or calculated while automatic calculation is on (no
+            // value when the conversion parameter is missing or zero).
+            if (frdecPunkty.EditValue == null)
             {
                 epvError.SetError(frdecPunkty, "Należy podać ilość puntków", DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
                 epvError.SetIconAlignment(frdecPunkty, ErrorIconAlignment.MiddleRight);
@@ -188,8 +188,8 @@ namespace ProgramLojalnosciowy3.Klienci
         private void frdecWartosc_EditValueChanged(object sender, EventArgs e)
         {
             // A negative value is turned positive; the assignment raises this handler again, which
-            // then sees a non-negative value and does not repeat.
-            if ((decimal)frdecWartosc.EditValue < 0)
+            // then sees a non-negative value and does not repeat. A cleared field holds null.
+            if (frdecWartosc.EditValue != null && (decimal)frdecWartosc.EditValue < 0)
             {
                 frdecWartosc.EditValue = -(decimal)frdecWartosc.EditValue;
             }

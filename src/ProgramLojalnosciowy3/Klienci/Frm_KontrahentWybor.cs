@@ -614,11 +614,12 @@ namespace ProgramLojalnosciowy3.Klienci
             Cursor = Cursors.WaitCursor;
 
             System.Data.SqlClient.SqlConnection sqlConn = new System.Data.SqlClient.SqlConnection(elmeTia.Cl_Wspolna.vrsCiagPolaczenia);
-            sqlConn.Open();
-            System.Data.SqlClient.SqlTransaction sqlTrans = sqlConn.BeginTransaction();
+            System.Data.SqlClient.SqlTransaction sqlTrans = null;
 
             try
             {
+                sqlConn.Open();
+                sqlTrans = sqlConn.BeginTransaction();
                 System.Data.SqlClient.SqlCommand sqlCmd = sqlConn.CreateCommand();
                 sqlCmd.Transaction = sqlTrans;
                 sqlCmd.CommandType = CommandType.StoredProcedure;
@@ -700,8 +701,9 @@ namespace ProgramLojalnosciowy3.Klienci
             catch (Exception ex)
             {
                 // Rollback runs before the connection is closed, because the transaction needs an
-                // open connection.
-                sqlTrans.Rollback();
+                // open connection. There is none when the connection could not be opened.
+                if (sqlTrans != null)
+                    sqlTrans.Rollback();
 
                 if (sqlConn.State == ConnectionState.Open)
                 {

@@ -177,12 +177,13 @@ namespace ProgramLojalnosciowy3.Klienci
                 {
                     vrcKhId = ((DS_Klient.zzs_loj_KlientPobierzRow)((DataRowView)zzslojKlientPobierzBindingSource.Current).Row).kh_Id;
                     SqlConnection connection = new SqlConnection(elmeTia.Cl_Wspolna.vrsCiagPolaczenia);
-                    connection.Open();
-                    // Both deletes run in one transaction, so a customer is never left with points
-                    // but no membership row, or the reverse.
-                    SqlTransaction sqlTransaction = connection.BeginTransaction();
+                    SqlTransaction sqlTransaction = null;
                     try
                     {
+                        connection.Open();
+                        // Both deletes run in one transaction, so a customer is never left with points
+                        // but no membership row, or the reverse.
+                        sqlTransaction = connection.BeginTransaction();
                         SqlCommand sqlCommand = connection.CreateCommand();
                         sqlCommand.CommandType = CommandType.Text;
                         sqlCommand.CommandTimeout = connection.ConnectionTimeout;
@@ -206,9 +207,11 @@ namespace ProgramLojalnosciowy3.Klienci
                     }
                     catch (Exception ex)
                     {
-                        // Rollback undoes whichever delete had already run. The connection is
-                        // closed here only if it is still open.
-                        sqlTransaction.Rollback();
+                        // Rollback undoes whichever delete had already run. A transaction that was
+                        // never begun, is committed or lost its broken connection has no Connection.
+                        // The connection is closed here only if it is still open.
+                        if (sqlTransaction != null && sqlTransaction.Connection != null)
+                            sqlTransaction.Rollback();
                         if (connection.State == ConnectionState.Open)
                         {
                             connection.Close();

@@ -132,6 +132,7 @@ namespace ProgramLojalnosciowy3.Nagrody
                     {
                         Zaladuj();
                     }
+                    frmFormaPlatnosci.Dispose();
                 }
             }
             else
@@ -142,6 +143,7 @@ namespace ProgramLojalnosciowy3.Nagrody
                 {
                     Zaladuj();
                 }
+                frmFormaPlatnosci.Dispose();
             }
         }
 
@@ -218,6 +220,7 @@ namespace ProgramLojalnosciowy3.Nagrody
                 Frm_NagrodaHistoriaKh vrpHistoriaKhId = new Frm_NagrodaHistoriaKh(vrcNagrodaId);
 
                 vrpHistoriaKhId.ShowDialog();
+                vrpHistoriaKhId.Dispose();
             }
         }
 

@@ -83,7 +83,7 @@ namespace elmeTia.Administracja {
       Cmd.Parameters["@pa_id"].Direction=ParameterDirection.InputOutput;
       Cmd.Parameters["@pa_id"].Value=vrcPaId;
       Cmd.Parameters["@pa_nazwa"].Value = vrcNazwa;
-      Cmd.Parameters["@pa_wartosc"].Value = vrcWartosc.ToString();
+      Cmd.Parameters["@pa_wartosc"].Value = Convert.ToString(vrcWartosc);
       Cmd.Parameters["@pa_opis"].Value = vrcOpis;
       Cmd.Parameters["@pa_prid"].Value = Cl_Wspolna.vrsProgramId;
       Cmd.Parameters["@uz_id"].Value = Cl_Wspolna.vrsUzytkownikId;
@@ -119,8 +119,7 @@ namespace elmeTia.Administracja {
 
       if (pa == null)
       {
-        vrpParametr.Zapisz();
-        if (vrcParametr!=null) vrcParametr.Add(vrpParametr);
+        if (vrpParametr.Zapisz() > 0 && vrcParametr!=null) vrcParametr.Add(vrpParametr);
       } else {
         pa.Wartosc = vrpParametr.Wartosc;
         pa.Opis = vrpParametr.Opis;

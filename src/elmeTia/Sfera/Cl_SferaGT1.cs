@@ -66,14 +66,13 @@ namespace elmeTia.Sfera
                 string vrpHaslo = "";
 
                 // These two keys are matched on the lowercased string, so the database name and
-                // login come out lowercased. A value counts only when followed by ';': "Initial
-                // Catalog=Sklep" at the very end gives an empty name. If a key repeats, the last
-                // match wins.
-                MatchCollection vrpMatches = Regex.Matches(vrpSubCiagPolaczenia.ToLower(), @"initial catalog=(?<baza>.*?);");
+                // login come out lowercased. A value ends at ';' or at the end of the string. If a
+                // key repeats, the last match wins.
+                MatchCollection vrpMatches = Regex.Matches(vrpSubCiagPolaczenia.ToLower(), @"initial catalog=(?<baza>.*?)(;|$)");
                 foreach (Match vrpMatch in vrpMatches)
                     vrpNazwaBazy = vrpMatch.Groups["baza"].Value;
 
-                vrpMatches = Regex.Matches(vrpSubCiagPolaczenia.ToLower(), @"user id=(?<login>.*?);");
+                vrpMatches = Regex.Matches(vrpSubCiagPolaczenia.ToLower(), @"user id=(?<login>.*?)(;|$)");
                 foreach (Match vrpMatch in vrpMatches)
                     vrpLogin = vrpMatch.Groups["login"].Value;
 
@@ -84,9 +83,9 @@ namespace elmeTia.Sfera
                 foreach (Match vrpMatch in vrpMatches)
                     vrpHaslo = vrpMatch.Groups["haslo"].Value;
 
-                // Windows authentication is chosen only when this exact text appears. Otherwise
-                // mixed authentication uses the login and password parsed above.
-                if (vrpSubCiagPolaczenia.ToLower().Contains("persist security info=true"))
+                // Windows authentication is chosen when the string asks for integrated security.
+                // Otherwise mixed authentication uses the login and password parsed above.
+                if (new SqlConnectionStringBuilder(vrpSubCiagPolaczenia).IntegratedSecurity)
                     this.vrcOGT.Autentykacja = AutentykacjaEnum.gtaAutentykacjaWindows;
                 else
                     this.vrcOGT.Autentykacja = AutentykacjaEnum.gtaAutentykacjaMieszana;
@@ -127,11 +126,11 @@ namespace elmeTia.Sfera
                 string vrpLogin = "";
                 string vrpHaslo = "";
 
-                MatchCollection vrpMatches = Regex.Matches(vrpSubCiagPolaczenia.ToLower(), @"initial catalog=(?<baza>.*?);");
+                MatchCollection vrpMatches = Regex.Matches(vrpSubCiagPolaczenia.ToLower(), @"initial catalog=(?<baza>.*?)(;|$)");
                 foreach (Match vrpMatch in vrpMatches)
                     vrpNazwaBazy = vrpMatch.Groups["baza"].Value;
 
-                vrpMatches = Regex.Matches(vrpSubCiagPolaczenia.ToLower(), @"user id=(?<login>.*?);");
+                vrpMatches = Regex.Matches(vrpSubCiagPolaczenia.ToLower(), @"user id=(?<login>.*?)(;|$)");
                 foreach (Match vrpMatch in vrpMatches)
                     vrpLogin = vrpMatch.Groups["login"].Value;
 
@@ -139,7 +138,7 @@ namespace elmeTia.Sfera
                 foreach (Match vrpMatch in vrpMatches)
                     vrpHaslo = vrpMatch.Groups["haslo"].Value;
 
-                if (vrpSubCiagPolaczenia.ToLower().Contains("persist security info=true"))
+                if (new SqlConnectionStringBuilder(vrpSubCiagPolaczenia).IntegratedSecurity)
                     this.vrcOGT.Autentykacja = AutentykacjaEnum.gtaAutentykacjaWindows;
                 else
                     this.vrcOGT.Autentykacja = AutentykacjaEnum.gtaAutentykacjaMieszana;
@@ -158,6 +157,8 @@ namespace elmeTia.Sfera
             }
             catch (Exception krap)
             {
+                // A session started before the failure is ended, so Polacz can be called again.
+                Rozlacz();
                 throw krap;
             }
         }

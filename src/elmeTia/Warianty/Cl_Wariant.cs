@@ -190,10 +190,12 @@ namespace elmeTia.Warianty
                                             {
                                                 MemoryStream ms = new MemoryStream();
                                                 vrpGrid.MainView.SaveLayoutToStream(ms);
-                                                vrcUstawienia = ms.GetBuffer();
+                                                vrcUstawienia = ms.ToArray();
                                                 UstawJakoPodstawowy();
                                                 
-                                                ZapiszWariant(false);
+                                                // A failed save leaves vrcGwId at 0; the loop
+                                                // stops instead of trying again.
+                                                if (ZapiszWariant(false) == 0) break;
                                             }
                                             // The preset picked here was not stored as this user's
                                             // choice yet; it is written after the reader has been
@@ -226,10 +228,14 @@ namespace elmeTia.Warianty
                         {
                             throw exp;
                         }
+                        // A failed read would fail again on the same reader: it is closed and the
+                        // outer loop ends.
+                        if (rd != null && !rd.IsClosed) rd.Close();
+                        brkAll = true;
                     }
 
-                    // The outer loop ends only when a grid record was found or is known to be
-                    // missing.
+                    // The outer loop ends when a grid record was found or is known to be missing,
+                    // or the read failed.
                     if (blWariantIstnieje || blBrak)
                     {
                         brkAll = true;
@@ -551,8 +557,10 @@ namespace elmeTia.Warianty
 
                 return vrcGwId;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                conn.Close();
+                Cl_Wspolna.Blad(ex.Message);
                 return 0;
             }
         }
@@ -665,7 +673,7 @@ namespace elmeTia.Warianty
                 string cap = vrpKontrolka.Caption;
                 if (cap.Contains("("))
                 {
-                    cap = vrpKontrolka.Caption.Remove(vrpKontrolka.Caption.LastIndexOf('('));
+                    cap = vrpKontrolka.Caption.Remove(vrpKontrolka.Caption.IndexOf('('));
                 }
                 vrpKontrolka.Caption = cap + "(" + vrcNazwa + ")";
                 // BeginInit/EndInit group the item changes so the bar manager updates once.

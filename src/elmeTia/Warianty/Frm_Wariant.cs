@@ -53,14 +53,10 @@ namespace elmeTia.Warianty
                 vrcWariant.Ustawienia = vrlStrumien.ToArray();
             }
 
-            // Zapisz returns 0 when the procedure fails.
+            // Zapisz returns 0 when the procedure fails, after showing its error.
             if (vrcWariant.Zapisz() > 0)
             {
                 this.DialogResult = DialogResult.OK;
-            }
-            else
-            {
-                Cl_Wspolna.Blad("Nie udało się zapisać wariantu.");
             }
         }
 

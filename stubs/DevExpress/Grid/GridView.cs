@@ -202,8 +202,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             MemoryStream m = new MemoryStream();
             vrpStrumien.CopyTo(m);
-            // The stream may be a whole MemoryStream buffer with trailing zero bytes.
-            string s = Encoding.UTF8.GetString(m.ToArray()).TrimEnd('\0', ' ', '\r', '\n');
+            string s = Encoding.UTF8.GetString(m.ToArray()).TrimEnd(' ', '\r', '\n');
             if (s.Length == 0) return;
             XmlDocument d = new XmlDocument();
             d.LoadXml(s);

@@ -91,13 +91,13 @@ namespace elmeTia.Warianty
                     vrcOpis = rd.GetString(4);
                     // Only types 1 (private) and 2 (public) are taken; any other value leaves
                     // vrcTyp as it was.
-                    if (Convert.ToInt32(rd.GetValue(7)) == 1)
+                    if (Convert.ToInt32(rd.GetValue(7)) == (int)WariantTyp.Prywatny)
                     {
-                        vrcTyp = 1; //Prywatny
+                        vrcTyp = (byte)WariantTyp.Prywatny;
                     }
-                    else if (Convert.ToInt32(rd.GetValue(7)) == 2)
+                    else if (Convert.ToInt32(rd.GetValue(7)) == (int)WariantTyp.Publiczny)
                     {
-                        vrcTyp = 2; //Publiczny
+                        vrcTyp = (byte)WariantTyp.Publiczny;
                     }
                     vrcDomyslny = rd.GetBoolean(8);
                     vrcPodstawowy = rd.GetBoolean(9);
@@ -344,7 +344,7 @@ namespace elmeTia.Warianty
             vrcOpis = "Wariant podstawowy";
             vrcDomyslny = true;
             vrcPodstawowy = true;
-            vrcTyp = 2;
+            vrcTyp = (byte)WariantTyp.Publiczny;
         }
 
         private void UstawJakoNowy()
@@ -371,7 +371,7 @@ namespace elmeTia.Warianty
             //Wybranie wariantu podstawowego lub domyslnego
             foreach (DataRow row in vrcWariantDT.Rows)
             {
-                if (Convert.ToInt16(row["gw_typ"]) == 2 && Convert.ToBoolean(row["gw_domyslny"]) && !Convert.ToBoolean(row["gw_podstawowy"]) && !vrpPodstawowy)
+                if (Convert.ToInt16(row["gw_typ"]) == (short)WariantTyp.Publiczny && Convert.ToBoolean(row["gw_domyslny"]) && !Convert.ToBoolean(row["gw_podstawowy"]) && !vrpPodstawowy)
                 {
                     vrcGwId = Convert.ToInt32(row["gw_id"]);
                     ret = 1;
@@ -418,10 +418,6 @@ namespace elmeTia.Warianty
                 vrcWariantDT.Columns.Add("gw_biezacy", typeof(bool));
             }
             vrcWariantDT.Rows.Clear();            
-            if (vrcWariantDT.Rows.Count > 0)
-            {
-                vrcWariantDT.Rows.Clear();
-            }
 
             SqlConnection conn = new SqlConnection(Cl_Wspolna.vrsCiagPolaczenia);
             SqlCommand comm = conn.CreateCommand();
@@ -444,7 +440,7 @@ namespace elmeTia.Warianty
                 // matching the column list above.
                 vrcWariantDT.Rows.Add(rd.GetInt32(2), rd.GetString(3), rd.GetString(4), rd.GetString(5),
                                       Convert.ToInt16(rd.GetValue(8)), 
-                                      Convert.ToInt16(rd.GetValue(8)) == 1 ? "Pryw.": "Publ.", 
+                                      Convert.ToInt16(rd.GetValue(8)) == (short)WariantTyp.Prywatny ? "Pryw.": "Publ.", 
                                       rd.GetBoolean(10), rd.GetBoolean(9), rd.GetBoolean(11) 
                                      ); 
             }
@@ -521,11 +517,11 @@ namespace elmeTia.Warianty
 
                 // Public presets are stored with user 0 so all users see them. Private presets
                 // belong to vrcUzId.
-                if (vrcTyp == 2)
+                if (vrcTyp == (byte)WariantTyp.Publiczny)
                 {
                     comm.Parameters["@gw_uz_id"].Value = 0;
                 }
-                else if (vrcTyp == 1)
+                else if (vrcTyp == (byte)WariantTyp.Prywatny)
                 {
                     comm.Parameters["@gw_uz_id"].Value = vrcUzId;
                 }
@@ -680,7 +676,6 @@ namespace elmeTia.Warianty
                 vrpKontrolka.Manager.BeginInit();
 
                 BarCheckItem frmItem;
-                bool less = true;
                 
                 PobierzWarianty();
 
@@ -708,19 +703,14 @@ namespace elmeTia.Warianty
                 //Wysyp wariantow
                 foreach (DataRow row in vrcWariantDT.Rows)
                 {
-                    less = true;
-
                     frmItem = new BarCheckItem();
                     frmItem.Caption = row["gw_nazwa"].ToString();
                     frmItem.Id = Convert.ToInt32(row["gw_id"]);
                     frmItem.Visibility = BarItemVisibility.Always;
                     frmItem.ItemClick += new ItemClickEventHandler(frmItem_ItemClick);
-                    if (less)
-                    {
-                        vrcWariantyBarItem.Add(frmItem);
-                        vrpKontrolka.Manager.Items.Add(frmItem);
-                        vrpKontrolka.LinksPersistInfo.Add(new LinkPersistInfo(frmItem));
-                    }
+                    vrcWariantyBarItem.Add(frmItem);
+                    vrpKontrolka.Manager.Items.Add(frmItem);
+                    vrpKontrolka.LinksPersistInfo.Add(new LinkPersistInfo(frmItem));
                 }
 
                 vrpKontrolka.Manager.EndInit();

@@ -10,7 +10,7 @@ namespace elmeTia
         private IContainer components = null;
 
         /// <summary>
-        /// In start mode the timer closes the splash after 3000 ms (0xbb8); otherwise it stays
+        /// In start mode the timer closes the splash after 3000 ms; otherwise it stays
         /// until clicked.
         /// </summary>
         public Frm_Splash(bool vrpStart, string vrpOpis)
@@ -19,7 +19,7 @@ namespace elmeTia
             this.InitializeComponent();
             if (this.vrcStart)
             {
-                this.timer1.Interval = 0xbb8;
+                this.timer1.Interval = 3000;
                 this.timer1.Start();
             }
             this.frtxtOpis.Text = vrpOpis;
@@ -68,9 +68,9 @@ namespace elmeTia
             this.timer1.Tick += new EventHandler(this.timer1_Tick);
             this.frtxtOpis.AutoSize = true;
             this.frtxtOpis.BackColor = Color.Transparent;
-            this.frtxtOpis.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
+            this.frtxtOpis.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 238);
             this.frtxtOpis.ForeColor = Color.Black;
-            this.frtxtOpis.Location = new Point(0x6f, 0xb4);
+            this.frtxtOpis.Location = new Point(111, 180);
             this.frtxtOpis.Name = "frtxtOpis";
             this.frtxtOpis.Size = new Size(28, 13);
             this.frtxtOpis.TabIndex = 0;

@@ -213,7 +213,7 @@ namespace ProgramLojalnosciowy3.Klienci
             this.btnWyszukaj.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.btnWyszukaj.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnWyszukaj.Image = ((System.Drawing.Image)(resources.GetObject("btnWyszukaj.Image")));
-            this.btnWyszukaj.ImageLocation = (DevExpress.XtraEditors.ImageLocation)2;
+            this.btnWyszukaj.ImageLocation = DevExpress.XtraEditors.ImageLocation.TopLeft;
             this.btnWyszukaj.Location = new System.Drawing.Point(16, 25);
             this.btnWyszukaj.Name = "btnWyszukaj";
             this.btnWyszukaj.Size = new System.Drawing.Size(38, 38);

@@ -13,7 +13,7 @@ namespace ProgramLojalnosciowy3.Klienci
     {
         public RPT_NagrodaHistoria(int vrpKhId)
         {
-            this.ReportName = "Historia nagród";
+            this.DisplayName = "Historia nagród";
             this.AddColumn("Data", "Data", 80, "d");
             this.AddColumn("Nagroda", "Nagroda", 320);
             this.AddColumn("Punkty", "Punkty", 80, "n0");

@@ -151,13 +151,12 @@ namespace DevExpress.XtraReports.UI
         public string FormatString { get; set; } = "";
     }
 
-    // Minimal report: rows of DataSource/DataMember in the declared columns, under ReportName as the title.
+    // Minimal report: rows of DataSource/DataMember in the declared columns, under DisplayName as the title.
     public class XtraReport : Component
     {
         public object DataSource { get; set; }
         public string DataMember { get; set; } = "";
-        public string ReportName { get; set; } = "";
-        public string DisplayName { get { return ReportName; } set { ReportName = value; } }
+        public string DisplayName { get; set; } = "";
         public List<XtraReportColumn> Columns { get; } = new List<XtraReportColumn>();
 
         public XtraReportColumn AddColumn(string vrpFieldName, string vrpCaption, int vrpWidth = 100, string vrpFormatString = "")
@@ -193,7 +192,7 @@ namespace DevExpress.XtraReports.UI
             string[] n = new string[Columns.Count];
             int[] s = new int[Columns.Count];
             for (int i = 0; i < Columns.Count; i++) { n[i] = Columns[i].Caption ?? Columns[i].FieldName; s[i] = Columns[i].Width; }
-            return new DevExpress.XtraPrinting.Preview.PrintPreviewFormEx(ReportName, n, s, GetRows());
+            return new DevExpress.XtraPrinting.Preview.PrintPreviewFormEx(DisplayName, n, s, GetRows());
         }
 
         public void ShowPreviewDialog() { using (Form f = UtworzPodglad()) f.ShowDialog(); }

@@ -53,10 +53,10 @@ namespace ProgramLojalnosciowy3.Klienci
         {
             if (zztlojPunktPobierzBindingSource.Current == null)
                 return;
-            AnulujWydnieNagrody();
+            AnulujWydanieNagrody();
         }
 
-        private void AnulujWydnieNagrody()
+        private void AnulujWydanieNagrody()
         {
             DS_Klient.zzs_loj_PunktPobierzRow wiersz = (DS_Klient.zzs_loj_PunktPobierzRow)((DataRowView)zztlojPunktPobierzBindingSource.Current).Row;
 
@@ -86,21 +86,14 @@ namespace ProgramLojalnosciowy3.Klienci
                 
             }
 
-            int vrId = wiersz.pu_obiekt_Id;
-            int vrPuObiektId = wiersz.pu_id;
-            int vrOpObiektId = wiersz.pu_obiekt_Id;
+            int vrlNagrodaId = wiersz.pu_obiekt_Id;
 
-            DS_Klient.zzs_loj_NagrodaPobierzDataTable Na = new DS_Klient.zzs_loj_NagrodaPobierzDataTable();
-            DS_KlientTableAdapters.zzs_loj_NagrodaPobierzTableAdapter TAn = new DS_KlientTableAdapters.zzs_loj_NagrodaPobierzTableAdapter();
-            TAn.Fill(Na, vrId);
-            DS_Klient.zzs_loj_NagrodaPobierzRow wierszNA = Na[0];
+            DS_Klient.zzs_loj_NagrodaPobierzDataTable vrlNagrodaDT = new DS_Klient.zzs_loj_NagrodaPobierzDataTable();
+            DS_KlientTableAdapters.zzs_loj_NagrodaPobierzTableAdapter vrlNagrodaTA = new DS_KlientTableAdapters.zzs_loj_NagrodaPobierzTableAdapter();
+            vrlNagrodaTA.Fill(vrlNagrodaDT, vrlNagrodaId);
+            DS_Klient.zzs_loj_NagrodaPobierzRow wierszNA = vrlNagrodaDT[0];
 
-            int vrTw_Id = wierszNA.tw_Id;
-            string vrNazwa = wierszNA.na_nazwa;
-            decimal vrIloscPkt = wierszNA.na_iloscpkt;
-            int vrZm_PuId = wiersz.pu_id;
-
-            elmeTia.Cl_Wspolna.ZwrocNagrode(vrId, vrTw_Id, vrNazwa, vrIloscPkt, vrcKhId, vrcIloscPunktowKh, vrZm_PuId);
+            elmeTia.Cl_Wspolna.ZwrocNagrode(vrlNagrodaId, wierszNA.tw_Id, wierszNA.na_nazwa, wierszNA.na_iloscpkt, vrcKhId, vrcIloscPunktowKh, wiersz.pu_id);
 
             Filtruj();
         }
@@ -115,7 +108,7 @@ namespace ProgramLojalnosciowy3.Klienci
                 if (((DS_Klient.zzs_loj_PunktPobierzRow)((DataRowView)zztlojPunktPobierzBindingSource.Current).Row).typ != 5)
                     cmnMenu.Items[0].Enabled = false;
                 else
-                    cmnMenu.Items[0].Enabled = true;;
+                    cmnMenu.Items[0].Enabled = true;
             }
         
         }
@@ -134,7 +127,7 @@ namespace ProgramLojalnosciowy3.Klienci
             {
                 if (elmeTia.Cl_Wspolna.Pytanie("Czy na pewno chcesz zwrócić anulować wydanie nagrody?"))
                 {
-                    AnulujWydnieNagrody();
+                    AnulujWydanieNagrody();
                 }
             }
             else

@@ -305,7 +305,7 @@ namespace elmeTia
                         zmSqlWartosc.SqlDbType = SqlDbType.VarChar;
                         // Stores the customer's balance after the return as text. For example, 120
                         // points held plus 30 returned gives "150".
-                        zmSqlWartosc.Value = Convert.ToDecimal(vrpIloscPunktowKh + vrpIlosc).ToString();
+                        zmSqlWartosc.Value = (vrpIloscPunktowKh + vrpIlosc).ToString();
 
                         zmSqlKh.Parameters.Add(zmSqlWartosc);
 

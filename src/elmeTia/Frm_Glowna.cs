@@ -524,7 +524,7 @@ namespace elmeTia
 
 
         #region "Podpinanie i wczytywanie danych do obiektów na panelu 2010-03-16 15:29:27"
-        # region PanelWyche 2010-03-16 15:30:31
+        # region PanelWyczysc 2010-03-16 15:30:31
 
         /// <summary>
         /// Unmerges the current module's toolbars before removing it; clearing first would leave

@@ -184,7 +184,7 @@ namespace ProgramLojalnosciowy3.Klienci
         }
         private void Zapisz()
         {
-            SqlConnection vrcpolaczenie = null;
+            SqlConnection vrlPolaczenie = null;
             try
             {
 
@@ -192,14 +192,14 @@ namespace ProgramLojalnosciowy3.Klienci
                 // or zero.
                 zzs_loj_KlientPobierzTableAdapter.Fill(dS_Klient.zzs_loj_KlientPobierz, vrcKhId, "", "", "", "", 0, 0);
 
-                decimal vrdIlosc;
-                DS_Klient.zzs_loj_KlientPobierzRow vrcRow;
+                decimal vrlIlosc;
+                DS_Klient.zzs_loj_KlientPobierzRow vrlWiersz;
                 // If the customer is not found, nothing is written to the customer record, yet the
                 // entry below is still logged.
                 if (dS_Klient.zzs_loj_KlientPobierz.Count > 0)
                 {
-                    vrcRow = (DS_Klient.zzs_loj_KlientPobierzRow)dS_Klient.zzs_loj_KlientPobierz.Select().GetValue(0);
-                    vrdIlosc = (decimal)vrcRow.Ilosc;
+                    vrlWiersz = (DS_Klient.zzs_loj_KlientPobierzRow)dS_Klient.zzs_loj_KlientPobierz.Select().GetValue(0);
+                    vrlIlosc = vrlWiersz.Ilosc;
 
                     // Parameters are reloaded first so a setting changed elsewhere takes effect
                     // here.
@@ -211,32 +211,32 @@ namespace ProgramLojalnosciowy3.Klienci
                         // skipped, but the correction entry below is still logged.
                         if (Convert.ToInt32(vrlParametr.Wartosc) != 0)
                         {
-                            int vrcPole = Convert.ToInt32(vrlParametr.Wartosc);
+                            int vrlPole = Convert.ToInt32(vrlParametr.Wartosc);
 
-                            vrcpolaczenie = new SqlConnection(Cl_Wspolna.vrsCiagPolaczenia);
+                            vrlPolaczenie = new SqlConnection(Cl_Wspolna.vrsCiagPolaczenia);
 
                             // The column name is built from the integer setting, so a value of 3
                             // targets kh_Pole3.
-                            SqlCommand vrcKomenda = new SqlCommand("UPDATE kh__Kontrahent SET kh_Pole" + vrcPole.ToString() + " = @wartosc WHERE (kh_id = @kh_id)");
-                            vrcKomenda.CommandType = CommandType.Text;
-                            vrcKomenda.Connection = vrcpolaczenie;
+                            SqlCommand vrlKomenda = new SqlCommand("UPDATE kh__Kontrahent SET kh_Pole" + vrlPole.ToString() + " = @wartosc WHERE (kh_id = @kh_id)");
+                            vrlKomenda.CommandType = CommandType.Text;
+                            vrlKomenda.Connection = vrlPolaczenie;
                             SqlParameter vrlPerametr = new SqlParameter();
 
                             vrlPerametr.ParameterName = "@kh_id";
                             vrlPerametr.SqlDbType = SqlDbType.Int;
                             vrlPerametr.Value = vrcKhId;
-                            vrcKomenda.Parameters.Add(vrlPerametr);
+                            vrlKomenda.Parameters.Add(vrlPerametr);
 
                             SqlParameter vrlWartosc = new SqlParameter();
                             vrlWartosc.ParameterName = "@wartosc";
                             vrlWartosc.SqlDbType = SqlDbType.NVarChar;
                             // New total is the stored balance plus the entered delta, written as
                             // text: 120 + (-20) gives "100".
-                            vrlWartosc.Value = (vrdIlosc + Convert.ToDecimal(frdecIloscPuntkow.EditValue)).ToString();
-                            vrcKomenda.Parameters.Add(vrlWartosc);
+                            vrlWartosc.Value = (vrlIlosc + Convert.ToDecimal(frdecIloscPuntkow.EditValue)).ToString();
+                            vrlKomenda.Parameters.Add(vrlWartosc);
 
-                            vrcpolaczenie.Open();
-                            vrcKomenda.ExecuteNonQuery();
+                            vrlPolaczenie.Open();
+                            vrlKomenda.ExecuteNonQuery();
 
                         }
                     }
@@ -245,30 +245,30 @@ namespace ProgramLojalnosciowy3.Klienci
 
                 }
 
-                Cl_Punkty vrcPunkty = new Cl_Punkty();
+                Cl_Punkty vrlPunkty = new Cl_Punkty();
                 // The entry records the entered delta, not the resulting total.
-                vrcPunkty.Ilosc = Convert.ToDecimal(frdecIloscPuntkow.EditValue);
-                vrcPunkty.KhId = vrcKhId;
-                vrcPunkty.ObiektId = 0;
-                vrcPunkty.OddzialId = 0;
-                vrcPunkty.Opis = "Korekta ilości punktów";
-                vrcPunkty.Typ = 2;
+                vrlPunkty.Ilosc = Convert.ToDecimal(frdecIloscPuntkow.EditValue);
+                vrlPunkty.KhId = vrcKhId;
+                vrlPunkty.ObiektId = 0;
+                vrlPunkty.OddzialId = 0;
+                vrlPunkty.Opis = "Korekta ilości punktów";
+                vrlPunkty.Typ = 2;
                 // The dialog returns OK only when the entry was saved (Zapisz gives its id).
-                if (vrcPunkty.Zapisz(false,false) > 0)
+                if (vrlPunkty.Zapisz(false,false) > 0)
                     this.DialogResult = DialogResult.OK;
             }
-            catch (Exception vrcException)
+            catch (Exception vrlBlad)
             {
-                Cl_Wspolna.Blad(vrcException.Message);
+                Cl_Wspolna.Blad(vrlBlad.Message);
             }
             finally
             {
                 // The connection exists only when the update branch ran, hence the null check.
-                if (vrcpolaczenie != null)
+                if (vrlPolaczenie != null)
                 {
-                    if (vrcpolaczenie.State == System.Data.ConnectionState.Open)
+                    if (vrlPolaczenie.State == System.Data.ConnectionState.Open)
                     {
-                        vrcpolaczenie.Close();
+                        vrlPolaczenie.Close();
                     }
                 }
             }

@@ -83,7 +83,7 @@ namespace ProgramLojalnosciowy3.Klienci
                 // effect without reopening the dialog.
                 Cl_Wspolna.vrsParametr.Zaladuj();
 
-                decimal decIloscZLocala = 0;
+                decimal decWartoscDokumentu = 0;
                 decimal decIloscPunktow = 0;
 
                 Cl_Parametr prsParametr;
@@ -91,11 +91,11 @@ namespace ProgramLojalnosciowy3.Klienci
                 prsParametr = Cl_Wspolna.vrsParametr.Pobierz("Wartosc dokumentu");
                 if (prsParametr != null)
                 {
-                    decIloscZLocala = Convert.ToDecimal(prsParametr.Wartosc ?? 0);
+                    decWartoscDokumentu = Convert.ToDecimal(prsParametr.Wartosc ?? 0);
                 }
                 else
                 {
-                    decIloscZLocala = 0;
+                    decWartoscDokumentu = 0;
                 }
 
                 prsParametr = Cl_Wspolna.vrsParametr.Pobierz("Ilosc punktow");
@@ -111,12 +111,12 @@ namespace ProgramLojalnosciowy3.Klienci
 
                 // A "Wartosc dokumentu" of zero or missing skips the division, so the points field
                 // keeps its previous value.
-                if (frdecWartosc.EditValue != null && decIloscZLocala != 0)
+                if (frdecWartosc.EditValue != null && decWartoscDokumentu != 0)
                 {
                     // Points come from whole multiples of the configured value only: with a value
                     // of 250, a "Wartosc dokumentu" of 100 and an "Ilosc punktow" of 10, the
                     // result is floor(2.5) * 10 = 20.
-                    frdecPunkty.EditValue = Convert.ToInt32((Math.Floor((decimal)frdecWartosc.EditValue / decIloscZLocala) * decIloscPunktow));
+                    frdecPunkty.EditValue = Convert.ToInt32((Math.Floor((decimal)frdecWartosc.EditValue / decWartoscDokumentu) * decIloscPunktow));
                 }
             }
             catch (Exception ex)

@@ -50,7 +50,7 @@ namespace ProgramLojalnosciowy3.Klienci
 			this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
 			this.groupControl2 = new DevExpress.XtraEditors.GroupControl();
 			this.grcKontrahenci = new DevExpress.XtraGrid.GridControl();
-			this.zzslojKontrahentPobierzTableAdapter = new System.Windows.Forms.BindingSource(this.components);
+			this.zzslojKontrahentPobierzBindingSource = new System.Windows.Forms.BindingSource(this.components);
 			this.grvKontrahenci = new DevExpress.XtraGrid.Views.Grid.GridView();
 			this.colkh_Symbol = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.colkh_Id = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -82,7 +82,7 @@ namespace ProgramLojalnosciowy3.Klienci
 			((System.ComponentModel.ISupportInitialize)(this.groupControl2)).BeginInit();
 			this.groupControl2.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.grcKontrahenci)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.zzslojKontrahentPobierzTableAdapter)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.zzslojKontrahentPobierzBindingSource)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.grvKontrahenci)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.barManager1)).BeginInit();
 			this.SuspendLayout();
@@ -219,7 +219,7 @@ namespace ProgramLojalnosciowy3.Klienci
 			// 
 			// grcKontrahenci
 			// 
-			this.grcKontrahenci.DataSource = this.zzslojKontrahentPobierzTableAdapter;
+			this.grcKontrahenci.DataSource = this.zzslojKontrahentPobierzBindingSource;
 			this.grcKontrahenci.Location = new System.Drawing.Point(6, 23);
 			this.grcKontrahenci.MainView = this.grvKontrahenci;
 			this.grcKontrahenci.Name = "grcKontrahenci";
@@ -228,10 +228,10 @@ namespace ProgramLojalnosciowy3.Klienci
 			this.grcKontrahenci.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
             this.grvKontrahenci});
 			// 
-			// zzslojKontrahentPobierzTableAdapter
+			// zzslojKontrahentPobierzBindingSource
 			// 
-			this.zzslojKontrahentPobierzTableAdapter.DataMember = "zzs_loj_KontrahentPobierz";
-			this.zzslojKontrahentPobierzTableAdapter.DataSource = this.dS_Klient;
+			this.zzslojKontrahentPobierzBindingSource.DataMember = "zzs_loj_KontrahentPobierz";
+			this.zzslojKontrahentPobierzBindingSource.DataSource = this.dS_Klient;
 			// 
 			// grvKontrahenci
 			// 
@@ -447,7 +447,7 @@ namespace ProgramLojalnosciowy3.Klienci
 			((System.ComponentModel.ISupportInitialize)(this.groupControl2)).EndInit();
 			this.groupControl2.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.grcKontrahenci)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.zzslojKontrahentPobierzTableAdapter)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.zzslojKontrahentPobierzBindingSource)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.grvKontrahenci)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.barManager1)).EndInit();
 			this.ResumeLayout(false);
@@ -470,7 +470,7 @@ namespace ProgramLojalnosciowy3.Klienci
         private DevExpress.XtraEditors.SimpleButton btnAnuluj;
         private DevExpress.XtraEditors.SimpleButton btnWybierz;
         private DevExpress.XtraEditors.SimpleButton btnWyczysc;
-        private BindingSource zzslojKontrahentPobierzTableAdapter;
+        private BindingSource zzslojKontrahentPobierzBindingSource;
         private DS_Klient dS_Klient;
         private DS_KlientTableAdapters.zzs_loj_KontrahentPobierzTableAdapter zzs_loj_KontrahentPobierzTableAdapter;
         private BindingSource zzslojGrupaKhPobierzBindingSource;
@@ -590,9 +590,9 @@ namespace ProgramLojalnosciowy3.Klienci
             {
                 // Position is -1 when the list is empty or nothing is current. In that case the
                 // dialog stays open and KontrahentID keeps its previous value.
-                if (zzslojKontrahentPobierzTableAdapter.Position > -1)
+                if (zzslojKontrahentPobierzBindingSource.Position > -1)
                 {
-                    vrcKhId = ((DS_Klient.zzs_loj_KontrahentPobierzRow)((DataRowView)zzslojKontrahentPobierzTableAdapter.Current).Row).kh_Id;
+                    vrcKhId = ((DS_Klient.zzs_loj_KontrahentPobierzRow)((DataRowView)zzslojKontrahentPobierzBindingSource.Current).Row).kh_Id;
 
                     this.DialogResult = DialogResult.OK;
                 }

@@ -330,7 +330,7 @@ namespace ProgramLojalnosciowy3.Klienci
                 vrTmpKomenda.Parameters[11].Value = frtxtAdresEmail.Text;
                 vrTmpKomenda.Parameters[12].Value = frdatDataUrodzin.EditValue ?? DBNull.Value;
                 // An empty opening value is saved as 0 rather than NULL.
-                vrTmpKomenda.Parameters[13].Value = frdecWartoscPoczatkowa.EditValue != null ? Convert.ToDecimal(frdecWartoscPoczatkowa.EditValue) : Convert.ToDecimal(0);
+                vrTmpKomenda.Parameters[13].Value = frdecWartoscPoczatkowa.EditValue != null ? Convert.ToDecimal(frdecWartoscPoczatkowa.EditValue) : 0m;
                 vrTmpKomenda.Parameters[14].Direction = ParameterDirection.InputOutput;
                 vrTmpKomenda.Parameters[14].Value = vrcKhId;
                 vrTmpKomenda.Parameters[15].Value = Cl_Wspolna.vrsUzytkownikId;
@@ -353,14 +353,14 @@ namespace ProgramLojalnosciowy3.Klienci
                     // saved.
                     if (frdecIloscPunktow.EditValue != null)
                     {
-                        Administracja.Cl_Punkty vrsPunkty = new Administracja.Cl_Punkty();
-                        vrsPunkty.Ilosc = Convert.ToDecimal(frdecIloscPunktow.EditValue);
-                        vrsPunkty.KhId = vrcKhId;
-                        vrsPunkty.ObiektId = 0;
-                        vrsPunkty.OddzialId = 0;
-                        vrsPunkty.Opis = "Początkowa ilość punktów";
-                        vrsPunkty.Typ = 2;
-                        vrsPunkty.Zapisz(false, false);
+                        Administracja.Cl_Punkty vrlPunkty = new Administracja.Cl_Punkty();
+                        vrlPunkty.Ilosc = Convert.ToDecimal(frdecIloscPunktow.EditValue);
+                        vrlPunkty.KhId = vrcKhId;
+                        vrlPunkty.ObiektId = 0;
+                        vrlPunkty.OddzialId = 0;
+                        vrlPunkty.Opis = "Początkowa ilość punktów";
+                        vrlPunkty.Typ = 2;
+                        vrlPunkty.Zapisz(false, false);
                     }
                 }
 

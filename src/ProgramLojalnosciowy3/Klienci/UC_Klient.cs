@@ -122,10 +122,10 @@ namespace ProgramLojalnosciowy3.Klienci
             if (zzslojKlientPobierzBindingSource.Position > -1)
             {
                 vrcKhId = ((DS_Klient.zzs_loj_KlientPobierzRow)((DataRowView)zzslojKlientPobierzBindingSource.Current).Row).kh_Id;
-                Decimal vrpPunkty = ((DS_Klient.zzs_loj_KlientPobierzRow)((DataRowView)zzslojKlientPobierzBindingSource.Current).Row).Ilosc;
+                Decimal vrlPunkty = ((DS_Klient.zzs_loj_KlientPobierzRow)((DataRowView)zzslojKlientPobierzBindingSource.Current).Row).Ilosc;
                 // The points are truncated to a whole number for the reward form. For example,
                 // 12.7 points are passed as 12.
-                Nagrody.Frm_NagrodaWydaj frm_NagrodaWydaj = new Nagrody.Frm_NagrodaWydaj(vrcKhId, (int)vrpPunkty);
+                Nagrody.Frm_NagrodaWydaj frm_NagrodaWydaj = new Nagrody.Frm_NagrodaWydaj(vrcKhId, (int)vrlPunkty);
                
                 if (DialogResult.OK == frm_NagrodaWydaj.ShowDialog())
                 {

@@ -78,7 +78,7 @@ namespace ProgramLojalnosciowy3.Nagrody
                 DS_Nagroda.zzs_loj_NagrodaPobierzDataTable vrlNagrodaDT = new DS_Nagroda.zzs_loj_NagrodaPobierzDataTable();
                 DS_NagrodaTableAdapters.zzs_loj_NagrodaPobierzTableAdapter vrlNagrodaTA = new DS_NagrodaTableAdapters.zzs_loj_NagrodaPobierzTableAdapter();
                 vrlNagrodaTA.Fill(vrlNagrodaDT, vrlNagrodaId);
-                vrlIloscPkt = Convert.ToDecimal(vrlNagrodaDT[0].na_iloscpkt);
+                vrlIloscPkt = vrlNagrodaDT[0].na_iloscpkt;
 
                 zmSqlCnn.Open();
 

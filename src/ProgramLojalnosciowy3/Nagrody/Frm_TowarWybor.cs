@@ -51,7 +51,7 @@ namespace ProgramLojalnosciowy3.Nagrody
             InitializeComponent();
         }
 
-        private void Frm_KontrahentWybor_Load(object sender, EventArgs e)
+        private void Frm_TowarWybor_Load(object sender, EventArgs e)
         {
             Zaladuj();
         }
@@ -447,7 +447,7 @@ namespace ProgramLojalnosciowy3.Nagrody
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Wybór towaru";
-            this.Load += new System.EventHandler(this.Frm_KontrahentWybor_Load);
+            this.Load += new System.EventHandler(this.Frm_TowarWybor_Load);
             ((System.ComponentModel.ISupportInitialize)(this.groupControl1)).EndInit();
             this.groupControl1.ResumeLayout(false);
             this.groupControl1.PerformLayout();

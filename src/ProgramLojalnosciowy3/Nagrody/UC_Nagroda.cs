@@ -125,25 +125,25 @@ namespace ProgramLojalnosciowy3.Nagrody
                 {
                     vrcNagrodaId = ((DS_Nagroda.zzs_loj_NagrodaPobierzRow)((System.Data.DataRowView)zztlojNagrodaBindingSource.Current).Row).na_id;
 
-                    Frm_NagrodaDodaj frmFormaPlatnosci = new Frm_NagrodaDodaj(vrpEdycja, vrcNagrodaId);
+                    Frm_NagrodaDodaj frmNagroda = new Frm_NagrodaDodaj(vrpEdycja, vrcNagrodaId);
 
                     // The list is reloaded only when the dialog confirms a save.
-                    if (DialogResult.OK == frmFormaPlatnosci.ShowDialog())
+                    if (DialogResult.OK == frmNagroda.ShowDialog())
                     {
                         Zaladuj();
                     }
-                    frmFormaPlatnosci.Dispose();
+                    frmNagroda.Dispose();
                 }
             }
             else
             {
-                Frm_NagrodaDodaj frmFormaPlatnosci = new Frm_NagrodaDodaj(vrpEdycja, 0);
+                Frm_NagrodaDodaj frmNagroda = new Frm_NagrodaDodaj(vrpEdycja, 0);
 
-                if (DialogResult.OK == frmFormaPlatnosci.ShowDialog())
+                if (DialogResult.OK == frmNagroda.ShowDialog())
                 {
                     Zaladuj();
                 }
-                frmFormaPlatnosci.Dispose();
+                frmNagroda.Dispose();
             }
         }
 
@@ -181,13 +181,13 @@ namespace ProgramLojalnosciowy3.Nagrody
         {
             if (e.Button == MouseButtons.Left)
             {
-                DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo vrpHitPoint = grvNagroda.CalcHitInfo((sender as Control).PointToClient(Control.MousePosition));
+                DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo vrlHitInfo = grvNagroda.CalcHitInfo((sender as Control).PointToClient(Control.MousePosition));
 
                 // Negative handles are headers, the auto-filter row or empty space, so only real
                 // data rows react.
-                if (vrpHitPoint.RowHandle >= 0)
+                if (vrlHitInfo.RowHandle >= 0)
                 {    
-                    vrcNagrodaId = ((DS_Nagroda.zzs_loj_NagrodaPobierzRow)grvNagroda.GetDataRow(vrpHitPoint.RowHandle)).na_id;
+                    vrcNagrodaId = ((DS_Nagroda.zzs_loj_NagrodaPobierzRow)grvNagroda.GetDataRow(vrlHitInfo.RowHandle)).na_id;
 
                     // CzyWybrac switches double-click between editing the reward and issuing it
                     // after confirmation.
@@ -217,10 +217,10 @@ namespace ProgramLojalnosciowy3.Nagrody
             {
                 vrcNagrodaId = ((DS_Nagroda.zzs_loj_NagrodaPobierzRow)((System.Data.DataRowView)zztlojNagrodaBindingSource.Current).Row).na_id;
 
-                Frm_NagrodaHistoriaKh vrpHistoriaKhId = new Frm_NagrodaHistoriaKh(vrcNagrodaId);
+                Frm_NagrodaHistoriaKh frmHistoriaKh = new Frm_NagrodaHistoriaKh(vrcNagrodaId);
 
-                vrpHistoriaKhId.ShowDialog();
-                vrpHistoriaKhId.Dispose();
+                frmHistoriaKh.ShowDialog();
+                frmHistoriaKh.Dispose();
             }
         }
 
@@ -247,35 +247,35 @@ namespace ProgramLojalnosciowy3.Nagrody
             {
                 if (Cl_Wspolna.Pytanie("Czy usunąć nagrodę?"))
                 {
-                    SqlConnection vrpCon = null;
+                    SqlConnection vrlPolaczenie = null;
 
                     try
                     {
-                        DS_Nagroda.zzs_loj_NagrodaPobierzRow vrpRow = ((DS_Nagroda.zzs_loj_NagrodaPobierzRow)((System.Data.DataRowView)zztlojNagrodaBindingSource.Current).Row);
+                        DS_Nagroda.zzs_loj_NagrodaPobierzRow vrlWiersz = ((DS_Nagroda.zzs_loj_NagrodaPobierzRow)((System.Data.DataRowView)zztlojNagrodaBindingSource.Current).Row);
 
-                        vrpCon = new SqlConnection(ProgramLojalnosciowy3.Properties.Settings.Default.elmeTiaConnectionString);
+                        vrlPolaczenie = new SqlConnection(ProgramLojalnosciowy3.Properties.Settings.Default.elmeTiaConnectionString);
 
-                        vrpCon.Open();
+                        vrlPolaczenie.Open();
 
-                        SqlCommand vrpCmd = new SqlCommand();
+                        SqlCommand vrlKomenda = new SqlCommand();
 
-                        vrpCmd.Connection = vrpCon;
-                        vrpCmd.CommandType = CommandType.Text;
-                        vrpCmd.Parameters.AddWithValue("@na_id", vrpRow.na_id);
+                        vrlKomenda.Connection = vrlPolaczenie;
+                        vrlKomenda.CommandType = CommandType.Text;
+                        vrlKomenda.Parameters.AddWithValue("@na_id", vrlWiersz.na_id);
 
-                        vrpCmd.CommandText = "SELECT ISNULL(COUNT(nh_id), 0) AS nh_id FROM zzt_loj_NagrodaHistoria WHERE (nh_na_id = @na_id )";
+                        vrlKomenda.CommandText = "SELECT ISNULL(COUNT(nh_id), 0) AS nh_id FROM zzt_loj_NagrodaHistoria WHERE (nh_na_id = @na_id )";
 
                         // COUNT returns a single row even when no history matches, so the scalar
                         // is a plain number and zero means the reward was never issued.
-                        int vrpIloscWydan = Convert.ToInt32(vrpCmd.ExecuteScalar());
+                        int vrlIloscWydan = Convert.ToInt32(vrlKomenda.ExecuteScalar());
 
                         // Only rewards with no issue history are deleted. Issued rewards stay so
                         // their history rows still point to an existing reward.
-                        if (vrpIloscWydan == 0)
+                        if (vrlIloscWydan == 0)
                         {
-                            vrpCmd.CommandText = "DELETE FROM zzt_loj_Nagroda WHERE na_id = @na_id";
+                            vrlKomenda.CommandText = "DELETE FROM zzt_loj_Nagroda WHERE na_id = @na_id";
 
-                            vrpCmd.ExecuteNonQuery();
+                            vrlKomenda.ExecuteNonQuery();
 
                             Zaladuj();
                         }
@@ -292,9 +292,9 @@ namespace ProgramLojalnosciowy3.Nagrody
                     {
                         // The connection is closed only if Open succeeded. If Open threw, there is
                         // nothing to close.
-                        if (vrpCon != null && vrpCon.State == ConnectionState.Open)
+                        if (vrlPolaczenie != null && vrlPolaczenie.State == ConnectionState.Open)
                         {
-                            vrpCon.Close();
+                            vrlPolaczenie.Close();
                         }
                     }
                 }

@@ -56,32 +56,32 @@ namespace elmeTia.Sfera
             try
             {
                 //Ciag polączenia i uruchomienie
-                SqlConnection vrpSqlPol = new SqlConnection(vrpSubCiagPolaczenia);
+                SqlConnection vrlSqlPol = new SqlConnection(vrpSubCiagPolaczenia);
 
                 // The SqlConnection is only used to parse out the server name and is never opened.
                 // A malformed string throws here.
-                this.vrcOGT.Serwer = vrpSqlPol.DataSource;
-                string vrpNazwaBazy = "";
-                string vrpLogin = "";
-                string vrpHaslo = "";
+                this.vrcOGT.Serwer = vrlSqlPol.DataSource;
+                string vrlNazwaBazy = "";
+                string vrlLogin = "";
+                string vrlHaslo = "";
 
                 // These two keys are matched on the lowercased string, so the database name and
                 // login come out lowercased. A value ends at ';' or at the end of the string. If a
                 // key repeats, the last match wins.
-                MatchCollection vrpMatches = Regex.Matches(vrpSubCiagPolaczenia.ToLower(), @"initial catalog=(?<baza>.*?)(;|$)");
-                foreach (Match vrpMatch in vrpMatches)
-                    vrpNazwaBazy = vrpMatch.Groups["baza"].Value;
+                MatchCollection vrlMatches = Regex.Matches(vrpSubCiagPolaczenia.ToLower(), @"initial catalog=(?<baza>.*?)(;|$)");
+                foreach (Match vrlMatch in vrlMatches)
+                    vrlNazwaBazy = vrlMatch.Groups["baza"].Value;
 
-                vrpMatches = Regex.Matches(vrpSubCiagPolaczenia.ToLower(), @"user id=(?<login>.*?)(;|$)");
-                foreach (Match vrpMatch in vrpMatches)
-                    vrpLogin = vrpMatch.Groups["login"].Value;
+                vrlMatches = Regex.Matches(vrpSubCiagPolaczenia.ToLower(), @"user id=(?<login>.*?)(;|$)");
+                foreach (Match vrlMatch in vrlMatches)
+                    vrlLogin = vrlMatch.Groups["login"].Value;
 
                 // The password is matched without lowercasing, so its case is kept, and it may end
                 // the string. For example, "...;Password=Ab1" gives "Ab1". A password containing
                 // ';' is cut at that character.
-                vrpMatches = Regex.Matches(vrpSubCiagPolaczenia, @"password=(?<haslo>.*?)(;|$)", RegexOptions.IgnoreCase);
-                foreach (Match vrpMatch in vrpMatches)
-                    vrpHaslo = vrpMatch.Groups["haslo"].Value;
+                vrlMatches = Regex.Matches(vrpSubCiagPolaczenia, @"password=(?<haslo>.*?)(;|$)", RegexOptions.IgnoreCase);
+                foreach (Match vrlMatch in vrlMatches)
+                    vrlHaslo = vrlMatch.Groups["haslo"].Value;
 
                 // Windows authentication is chosen when the string asks for integrated security.
                 // Otherwise mixed authentication uses the login and password parsed above.
@@ -90,9 +90,9 @@ namespace elmeTia.Sfera
                 else
                     this.vrcOGT.Autentykacja = AutentykacjaEnum.gtaAutentykacjaMieszana;
 
-                this.vrcOGT.Baza = vrpNazwaBazy;
-                this.vrcOGT.Uzytkownik = vrpLogin;
-                this.vrcOGT.UzytkownikHaslo = vrpHaslo;
+                this.vrcOGT.Baza = vrlNazwaBazy;
+                this.vrcOGT.Uzytkownik = vrlLogin;
+                this.vrcOGT.UzytkownikHaslo = vrlHaslo;
 
                 this.vrcOGT.Operator = vrpSubOperator;
                 this.vrcOGT.OperatorHaslo = vrpSubOperatorHaslo;
@@ -100,9 +100,9 @@ namespace elmeTia.Sfera
                 this.vrcSubiekt = (Subiekt)this.vrcOGT.Uruchom(0, 6);
                 return 0;
             }
-            catch (Exception krap)
+            catch (Exception vrlBlad)
             {
-                throw krap;
+                throw vrlBlad;
             }
         }
 
@@ -119,47 +119,47 @@ namespace elmeTia.Sfera
             try
             {
                 //Ciag polączenia i uruchomienie
-                SqlConnection vrpSqlPol = new SqlConnection(vrpSubCiagPolaczenia);
+                SqlConnection vrlSqlPol = new SqlConnection(vrpSubCiagPolaczenia);
 
-                this.vrcOGT.Serwer = vrpSqlPol.DataSource;
-                string vrpNazwaBazy = "";
-                string vrpLogin = "";
-                string vrpHaslo = "";
+                this.vrcOGT.Serwer = vrlSqlPol.DataSource;
+                string vrlNazwaBazy = "";
+                string vrlLogin = "";
+                string vrlHaslo = "";
 
-                MatchCollection vrpMatches = Regex.Matches(vrpSubCiagPolaczenia.ToLower(), @"initial catalog=(?<baza>.*?)(;|$)");
-                foreach (Match vrpMatch in vrpMatches)
-                    vrpNazwaBazy = vrpMatch.Groups["baza"].Value;
+                MatchCollection vrlMatches = Regex.Matches(vrpSubCiagPolaczenia.ToLower(), @"initial catalog=(?<baza>.*?)(;|$)");
+                foreach (Match vrlMatch in vrlMatches)
+                    vrlNazwaBazy = vrlMatch.Groups["baza"].Value;
 
-                vrpMatches = Regex.Matches(vrpSubCiagPolaczenia.ToLower(), @"user id=(?<login>.*?)(;|$)");
-                foreach (Match vrpMatch in vrpMatches)
-                    vrpLogin = vrpMatch.Groups["login"].Value;
+                vrlMatches = Regex.Matches(vrpSubCiagPolaczenia.ToLower(), @"user id=(?<login>.*?)(;|$)");
+                foreach (Match vrlMatch in vrlMatches)
+                    vrlLogin = vrlMatch.Groups["login"].Value;
 
-                vrpMatches = Regex.Matches(vrpSubCiagPolaczenia, @"password=(?<haslo>.*?)(;|$)", RegexOptions.IgnoreCase);
-                foreach (Match vrpMatch in vrpMatches)
-                    vrpHaslo = vrpMatch.Groups["haslo"].Value;
+                vrlMatches = Regex.Matches(vrpSubCiagPolaczenia, @"password=(?<haslo>.*?)(;|$)", RegexOptions.IgnoreCase);
+                foreach (Match vrlMatch in vrlMatches)
+                    vrlHaslo = vrlMatch.Groups["haslo"].Value;
 
                 if (new SqlConnectionStringBuilder(vrpSubCiagPolaczenia).IntegratedSecurity)
                     this.vrcOGT.Autentykacja = AutentykacjaEnum.gtaAutentykacjaWindows;
                 else
                     this.vrcOGT.Autentykacja = AutentykacjaEnum.gtaAutentykacjaMieszana;
 
-                this.vrcOGT.Baza = vrpNazwaBazy;
-                this.vrcOGT.Uzytkownik = vrpLogin;
-                this.vrcOGT.UzytkownikHaslo = vrpHaslo;
+                this.vrcOGT.Baza = vrlNazwaBazy;
+                this.vrcOGT.Uzytkownik = vrlLogin;
+                this.vrcOGT.UzytkownikHaslo = vrlHaslo;
 
                 this.vrcOGT.Operator = vrpSubOperator;
                 this.vrcOGT.OperatorHaslo = vrpSubOperatorHaslo;
 
                 this.vrcSubiekt = (Subiekt)this.vrcOGT.Uruchom(0, 6);
                 // The warehouse can only be set once Uruchom has returned the Subiekt object.
-                this.vrcSubiekt.MagazynId = (object)vrpSubMagazynId;
+                this.vrcSubiekt.MagazynId = vrpSubMagazynId;
                 return 0;
             }
-            catch (Exception krap)
+            catch (Exception vrlBlad)
             {
                 // A session started before the failure is ended, so Polacz can be called again.
                 Rozlacz();
-                throw krap;
+                throw vrlBlad;
             }
         }
 
@@ -177,9 +177,9 @@ namespace elmeTia.Sfera
                     this.vrcSubiekt = null;
                 }
             }
-            catch (Exception krap)
+            catch (Exception vrlBlad)
             {
-                throw krap;
+                throw vrlBlad;
             }
         }
 

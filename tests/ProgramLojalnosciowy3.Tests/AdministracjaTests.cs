@@ -13,7 +13,7 @@ using static ProgramLojalnosciowy3.Tests.Okna;
 
 namespace ProgramLojalnosciowy3.Tests
 {
-    // Job 19, programme administration (parameters, group rules, users); job 20, settings and Frm_Podlaczenie.
+    // Programme administration (parameters, group rules, users); settings and Frm_Podlaczenie.
     public class AdministracjaTests
     {
         public AdministracjaTests()

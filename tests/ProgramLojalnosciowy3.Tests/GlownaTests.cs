@@ -16,7 +16,7 @@ using static ProgramLojalnosciowy3.Tests.Okna;
 
 namespace ProgramLojalnosciowy3.Tests
 {
-    // Job 4, the main window; job 17, grid variants; job 18, birthdays; the splash after the login.
+    // The main window, grid variants, birthdays and the splash after the login.
     public class GlownaTests
     {
         public GlownaTests()

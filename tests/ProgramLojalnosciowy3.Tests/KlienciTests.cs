@@ -16,7 +16,7 @@ using static ProgramLojalnosciowy3.Tests.Okna;
 
 namespace ProgramLojalnosciowy3.Tests
 {
-    // Jobs 5-8 and 11-14: the customers list (UC_Klient) and the dialogs it opens.
+    // The customers list (UC_Klient) and the dialogs it opens.
     public class KlienciTests
     {
         public KlienciTests()

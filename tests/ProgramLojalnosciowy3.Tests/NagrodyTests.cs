@@ -14,7 +14,7 @@ using static ProgramLojalnosciowy3.Tests.Okna;
 
 namespace ProgramLojalnosciowy3.Tests
 {
-    // Job 16, rewards; job 10, issuing a reward; job 9, the customer journal; job 15, a customer's reward history.
+    // Rewards, issuing a reward, the customer journal and a customer's reward history.
     public class NagrodyTests : IDisposable
     {
         static Exception vrsBlad;

@@ -1,4 +1,4 @@
-// Test helper: answers the modal dialogs a job opens (message boxes, file dialogs, the program's
+// Test helper: answers the modal dialogs a screen opens (message boxes, file dialogs, the program's
 // own dialogs) by finding the open form in Application.OpenForms and acting on it, and reaches a
 // screen's designer fields by name.
 using System;

@@ -11,7 +11,7 @@ using static ProgramLojalnosciowy3.Tests.Okna;
 
 namespace ProgramLojalnosciowy3.Tests
 {
-    // Job 1, the company-database picker; job 2, the licence check; job 3, the login.
+    // The company-database picker, the licence check and the login.
     public class StartTests
     {
         public StartTests()

@@ -11,7 +11,7 @@ using static ProgramLojalnosciowy3.Tests.Okna;
 
 namespace ProgramLojalnosciowy3.Tests
 {
-    // The rules the jobs rest on: points entries, programme parameters and the Sfera sign-in.
+    // The rules the screens rest on: points entries, programme parameters and the Sfera sign-in.
     public class ZasadyTests
     {
         public ZasadyTests()

@@ -247,7 +247,6 @@ namespace elmeTia.Warianty
             if (vrcBindingSource.Current != null)
             {
                 int vrlGwId = (int)((DataRowView)vrcBindingSource.Current).Row["gw_id"];
-                Cl_Wariant vrlWariant = new Cl_Wariant(vrlGwId, false, Cl_Wspolna.vrsUzytkownikId);
                 // The variant in force is switched through the shared list object, and the grid is
                 // then reloaded so the "Bieżący" column shows the change.
                 vrcGrid.UstawBiezacyWariant(vrlGwId, true);
